@@ -1,0 +1,6 @@
+namespace MassSync.Domain.Interfaces;
+
+public interface ICompanyEntity
+{
+    int CompanyId { get; set; }
+}

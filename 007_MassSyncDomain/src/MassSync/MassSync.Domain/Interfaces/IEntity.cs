@@ -1,0 +1,6 @@
+namespace MassSync.Domain.Interfaces;
+
+public interface IEntity
+{
+    int Id { get; set; }
+}
