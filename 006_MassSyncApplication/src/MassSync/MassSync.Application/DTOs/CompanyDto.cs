@@ -1,0 +1,3 @@
+namespace MassSync.Application.DTOs;
+
+public record CompanyDto(int Id, string Name, string? Uen, bool IsDefault);

@@ -1,0 +1,3 @@
+namespace MassSync.Application.DTOs;
+
+public record ManualRegisterResult(string Name, string AppType, string DatabasePath);

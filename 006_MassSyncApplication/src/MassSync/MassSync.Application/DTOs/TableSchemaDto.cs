@@ -1,0 +1,3 @@
+namespace MassSync.Application.DTOs;
+
+public record TableSchemaDto(string TableName, IReadOnlyList<ColumnInfoDto> Columns);

@@ -1,0 +1,6 @@
+namespace MassSync.Application.Services;
+
+// Types named by IFileSyncService, which nothing calls yet.
+public record FilePushRequest;
+
+public record FilePullEntry;
