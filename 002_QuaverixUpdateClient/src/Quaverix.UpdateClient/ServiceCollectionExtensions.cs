@@ -14,7 +14,7 @@ public static class ServiceCollectionExtensions
         services.AddSingleton<IUpdateConfig>(config);
         services.AddSingleton<UpdateStatusProvider>();
         services.AddSingleton<IUpdateStatusProvider>(sp => sp.GetRequiredService<UpdateStatusProvider>());
-        services.AddSingleton<ILicenseService, LicenseService>();
+        services.AddHttpClient<ILicenseService, LicenseService>();
 
         services.AddHttpClient<IUpdateService, UpdateService>();
         services.AddHostedService<UpdateCheckBackgroundService>();

@@ -84,7 +84,7 @@ public class UpdateCheckBackgroundService : BackgroundService
             // --- License check ---
             try
             {
-                var license = await licenseService.GetLicenseAsync(stoppingToken);
+                var license = await licenseService.ValidateAsync(stoppingToken);
                 _status.Update(s => s with
                 {
                     LicenseValid = license.Valid,

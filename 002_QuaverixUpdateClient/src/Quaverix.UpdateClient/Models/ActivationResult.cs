@@ -1,0 +1,3 @@
+namespace Quaverix.UpdateClient.Models;
+
+public record ActivationResult(ActivationStatus Status, string? Message = null);

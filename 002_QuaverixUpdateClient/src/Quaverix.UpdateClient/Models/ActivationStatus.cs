@@ -1,0 +1,11 @@
+namespace Quaverix.UpdateClient.Models;
+
+public enum ActivationStatus
+{
+    Success,
+    KeyNotFound,
+    KeyRevoked,
+    AlreadyAtMaxSeats,
+    ServerError,
+    NetworkError
+}

@@ -1,0 +1,3 @@
+namespace Quaverix.UpdateClient.Models;
+
+public record DownloadProgress(double Fraction, string Stage);
