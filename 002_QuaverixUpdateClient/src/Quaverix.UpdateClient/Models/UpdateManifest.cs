@@ -2,7 +2,7 @@ using System.Text.Json.Serialization;
 
 namespace Quaverix.UpdateClient.Models;
 
-public class UpdateManifest
+public record UpdateManifest
 {
     [JsonPropertyName("version")] public string Version { get; set; } = "";
     [JsonPropertyName("downloadUrl")] public string DownloadUrl { get; set; } = "";

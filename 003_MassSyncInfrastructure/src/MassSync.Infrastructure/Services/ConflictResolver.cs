@@ -132,7 +132,7 @@ public class ConflictResolver : IConflictResolver
     }
 
     /// <summary>
-    /// Apply resolved conflict values to the first row of the target table.
+    /// Apply resolved conflict values to the target row with the same natural key.
     /// </summary>
     private static async Task ApplyToTargetAsync(string targetDbPath, string tableName,
         string naturalKey, Dictionary<string, JsonElement> sourceData, CancellationToken ct)
@@ -157,9 +157,13 @@ public class ConflictResolver : IConflictResolver
 
         if (setClauses.Count == 0) return;
 
+        var keys = SyncEngine.NaturalKeys[tableName];
+        for (var i = 0; i < keys.Length; i++)
+            cmd.Parameters.AddWithValue($"@k{i}", JsonElementToObject(sourceData[keys[i]]));
+
         var table = QuoteIdentifier(tableName);
         cmd.CommandText = $"UPDATE {table} SET {string.Join(", ", setClauses)} " +
-                          $"WHERE rowid IN (SELECT rowid FROM {table} LIMIT 1)";
+                          $"WHERE {string.Join(" AND ", keys.Select((k, i) => $"{QuoteIdentifier(k)} = @k{i}"))}";
 
         await cmd.ExecuteNonQueryAsync(ct);
     }

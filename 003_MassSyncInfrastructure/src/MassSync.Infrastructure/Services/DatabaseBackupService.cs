@@ -48,7 +48,7 @@ public class DatabaseBackupService : IBackupService
         Directory.CreateDirectory(backupDir);
 
         var timestamp = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-        var fileName = $"{app.AppType.ToString().ToLowerInvariant()}_{app.CompanyId}_{timestamp}.db";
+        var fileName = $"{app.AppType.ToString().ToLowerInvariant()}_{app.CompanyId}_{app.Id}_{timestamp}.db";
         var targetPath = Path.Combine(backupDir, fileName);
 
         try
@@ -130,6 +130,8 @@ public class DatabaseBackupService : IBackupService
                 return Result.Failure($"Backup integrity check failed: {verifyResult.Error}");
 
             File.Copy(record.FilePath, targetPath, overwrite: true);
+            // Pooled connections keep the replaced file's SQLCipher key salt: drop them
+            Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
 
             _logger.LogInformation(
                 "Restored backup {FileName} to {TargetPath}",

@@ -16,7 +16,7 @@ public class DatabaseDiscoveryService : IDatabaseDiscoveryService
     // Known default paths for companion apps
     // MassHR: Environment.SpecialFolder.LocalApplicationData\MassHR\masshr.db
     // Critical Accounting: Environment.SpecialFolder.LocalApplicationData\CriticalAccounting\criticalaccounting.db
-    private static readonly Dictionary<AppType, string> KnownPaths = new()
+    internal static readonly Dictionary<AppType, string> KnownPaths = new()
     {
         [AppType.MassHR] = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),

@@ -90,7 +90,7 @@ public class LocalAuthenticationService : IAuthenticationService
             PhoneNumber = phone,
             PinHash = BCrypt.Net.BCrypt.HashPassword(pin),
             FullName = fullName,
-            Role = isFirstUser ? UserRole.Admin : UserRole.User,
+            Role = isFirstUser ? UserRole.Admin : UserRole.Operator,
             IsActive = true,
             LastLoginAt = DateTime.UtcNow
         };

@@ -54,7 +54,7 @@ public class SyncEngine : ISyncEngine
     ];
 
     // Default natural key mappings per table (what makes a row "the same" across databases)
-    private static readonly Dictionary<string, string[]> NaturalKeys = new(StringComparer.OrdinalIgnoreCase)
+    internal static readonly Dictionary<string, string[]> NaturalKeys = new(StringComparer.OrdinalIgnoreCase)
     {
         // Master data — globally unique
         ["User"]             = ["Email"],
@@ -125,7 +125,7 @@ public class SyncEngine : ISyncEngine
         {
             CompanyId = profile.CompanyId,
             SyncProfileId = profile.Id,
-            Status = SyncStatus.InProgress,
+            Status = SyncStatus.Running,
             StartedAt = DateTime.UtcNow
         };
         _context.SyncJobs.Add(job);
@@ -137,11 +137,11 @@ public class SyncEngine : ISyncEngine
         {
             // Step 1: Backup both databases
             logs.Add($"[{DateTime.UtcNow:HH:mm:ss}] Backing up source: {profile.SourceApp.Name}");
-            ReportProgress(progress, job.Id, SyncStatus.InProgress, "Backup", "Source DB", 0, 0, 0, 0, 0, "Backing up source...");
+            ReportProgress(progress, job.Id, SyncStatus.Running, "Backup", "Source DB", 0, 0, 0, 0, 0, "Backing up source...");
             await _backupService.CreateBackupAsync(profile.SourceAppId, ct);
 
             logs.Add($"[{DateTime.UtcNow:HH:mm:ss}] Backing up target: {profile.TargetApp.Name}");
-            ReportProgress(progress, job.Id, SyncStatus.InProgress, "Backup", "Target DB", 0, 0, 0, 0, 0, "Backing up target...");
+            ReportProgress(progress, job.Id, SyncStatus.Running, "Backup", "Target DB", 0, 0, 0, 0, 0, "Backing up target...");
             await _backupService.CreateBackupAsync(profile.TargetAppId, ct);
 
             // Step 2: Get tables to sync and order them
@@ -170,7 +170,7 @@ public class SyncEngine : ISyncEngine
                 {
                     ct.ThrowIfCancellationRequested();
                     string phaseLabel = GetPhaseLabel(table);
-                    ReportProgress(progress, job.Id, SyncStatus.InProgress, $"Push - {phaseLabel}", table,
+                    ReportProgress(progress, job.Id, SyncStatus.Running, $"Push - {phaseLabel}", table,
                         tablesCompleted, totalTables, job.RecordsPushed, job.RecordsPulled, job.ConflictsDetected,
                         $"Pushing {table}...");
 
@@ -188,7 +188,7 @@ public class SyncEngine : ISyncEngine
             }
 
             // Pull: Target → Source (for Bidirectional)
-            if (profile.Direction == SyncDirection.Bidirectional)
+            if (profile.Direction != SyncDirection.Push)
             {
                 // Close push connections, reopen for pull (need to swap source/target)
                 await sourceConn.DisposeAsync();
@@ -206,7 +206,7 @@ public class SyncEngine : ISyncEngine
                 {
                     ct.ThrowIfCancellationRequested();
                     string phaseLabel = GetPhaseLabel(table);
-                    ReportProgress(progress, job.Id, SyncStatus.InProgress, $"Pull - {phaseLabel}", table,
+                    ReportProgress(progress, job.Id, SyncStatus.Running, $"Pull - {phaseLabel}", table,
                         tablesCompleted, totalTables, job.RecordsPushed, job.RecordsPulled, job.ConflictsDetected,
                         $"Pulling {table}...");
 
@@ -225,7 +225,7 @@ public class SyncEngine : ISyncEngine
 
             // Step 4: Mark complete — check for unresolved conflicts
             job.Status = job.ConflictsDetected > job.ConflictsResolved
-                ? SyncStatus.Conflict
+                ? SyncStatus.CompletedWithConflicts
                 : SyncStatus.Completed;
             job.CompletedAt = DateTime.UtcNow;
 
@@ -388,7 +388,7 @@ public class SyncEngine : ISyncEngine
         await using var sourceCmd = sourceConn.CreateCommand();
         sourceCmd.CommandText = sourceQuery;
         if (lastSyncedAt.HasValue && hasUpdatedAt)
-            sourceCmd.Parameters.AddWithValue("@lastSync", lastSyncedAt.Value.ToString("o"));
+            sourceCmd.Parameters.AddWithValue("@lastSync", lastSyncedAt.Value.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF"));
 
         await using var reader = await sourceCmd.ExecuteReaderAsync(ct);
 
@@ -504,20 +504,20 @@ public class SyncEngine : ISyncEngine
                             SyncJobId = job.Id,
                             TableName = tableName,
                             RecordNaturalKey = naturalKey,
-                            SourceValue = JsonSerializer.Serialize(row.Where(kv => kv.Key != "__SourceId")),
+                            SourceValue = JsonSerializer.Serialize(row.Where(kv => kv.Key != "__SourceId").ToDictionary()),
                             TargetValue = JsonSerializer.Serialize(targetRow),
                             SourceUpdatedAt = ParseDateTime(row.GetValueOrDefault("UpdatedAt")),
                             TargetUpdatedAt = ParseDateTime(targetRow.GetValueOrDefault("UpdatedAt")),
                         };
 
-                        // Auto-resolve based on strategy (None = manual review, skip auto-apply)
-                        if (conflictStrategy != ConflictResolution.None)
+                        // Auto-resolve based on strategy (Manual = manual review, skip auto-apply)
+                        if (conflictStrategy != ConflictResolution.Manual)
                         {
                             bool shouldWriteSource = conflictStrategy switch
                             {
                                 ConflictResolution.SourceWins => true,
                                 ConflictResolution.TargetWins => false,
-                                ConflictResolution.LastWriteWins =>
+                                ConflictResolution.LatestTimestamp =>
                                     conflict.SourceUpdatedAt >= conflict.TargetUpdatedAt,
                                 _ => false
                             };
@@ -532,7 +532,7 @@ public class SyncEngine : ISyncEngine
                             conflict.ResolvedAt = DateTime.UtcNow;
                             job.ConflictsResolved++;
                         }
-                        // When None, conflict is saved to DB with Resolution = null for manual review
+                        // When Manual, conflict is saved to DB with Resolution = null for manual review
 
                         _context.SyncConflicts.Add(conflict);
                     }

@@ -63,7 +63,7 @@ public class SyncJobService : ISyncJobService
             j.SyncProfileId,
             j.SyncProfile?.SourceApp?.Name ?? "Unknown",
             j.SyncProfile?.TargetApp?.Name ?? "Unknown",
-            j.SyncProfile?.Direction ?? Domain.Enums.SyncDirection.BiDirectional,
+            j.SyncProfile?.Direction ?? Domain.Enums.SyncDirection.Bidirectional,
             j.Status,
             j.StartedAt,
             j.CompletedAt,

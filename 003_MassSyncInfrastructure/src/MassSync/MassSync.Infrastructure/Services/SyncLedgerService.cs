@@ -83,7 +83,7 @@ public class SyncLedgerService : ISyncLedgerService
                 l.RecordData,
                 l.SourceUpdatedAt,
                 l.AppConnection != null ? l.AppConnection.Name : "Unknown",
-                l.AppConnection != null ? l.AppConnection.AppType : MassSync.Domain.Enums.AppType.Unknown,
+                l.AppConnection != null ? l.AppConnection.AppType : MassSync.Domain.Enums.AppType.Other,
                 l.CreatedAt,
                 l.Version))
             .ToListAsync(ct);
@@ -127,7 +127,7 @@ public class SyncLedgerService : ISyncLedgerService
                 l.RecordData,
                 l.SourceUpdatedAt,
                 l.AppConnection != null ? l.AppConnection.Name : "Unknown",
-                l.AppConnection != null ? l.AppConnection.AppType : MassSync.Domain.Enums.AppType.Unknown,
+                l.AppConnection != null ? l.AppConnection.AppType : MassSync.Domain.Enums.AppType.Other,
                 l.CreatedAt,
                 l.Version))
             .ToListAsync(ct);
@@ -163,10 +163,7 @@ public class SyncLedgerService : ISyncLedgerService
         return connections.Select(c =>
         {
             var hasStats = statsMap.TryGetValue(c.Id, out var stats);
-            var status = c.LastHeartbeatAt == null ? "Never Connected"
-                : (now - c.LastHeartbeatAt.Value).TotalMinutes > 30 ? "Offline"
-                : (now - c.LastHeartbeatAt.Value).TotalMinutes > 5 ? "Idle"
-                : "Online";
+            var status = ConnectionStatus(c.LastHeartbeatAt, now);
 
             return new AppSyncStatsDto(
                 c.Id, c.Name, c.AppType,
@@ -177,6 +174,12 @@ public class SyncLedgerService : ISyncLedgerService
                 status);
         }).ToList();
     }
+
+    internal static string ConnectionStatus(DateTime? lastHeartbeatAt, DateTime now) =>
+        lastHeartbeatAt == null ? "Never Connected"
+        : (now - lastHeartbeatAt.Value).TotalMinutes > 30 ? "Offline"
+        : (now - lastHeartbeatAt.Value).TotalMinutes > 5 ? "Idle"
+        : "Online";
 
     public async Task<IReadOnlyList<LedgerVersionDto>> GetVersionHistoryAsync(int syncLedgerId, CancellationToken ct = default)
     {

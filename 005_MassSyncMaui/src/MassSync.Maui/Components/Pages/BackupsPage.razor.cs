@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using MassSync.Application.DTOs;
 using MassSync.Application.Services;
-using MassSync.Maui.Components.Dialogs;
+using MassSync.Web.Components.Dialogs;
 
 namespace MassSync.Maui.Components.Pages;
 

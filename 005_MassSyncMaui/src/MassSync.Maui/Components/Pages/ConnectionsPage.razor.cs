@@ -256,7 +256,7 @@ public class ConnectionsPage : ComponentBase
 
     private async Task OpenCreateConnection()
     {
-        var dialog = await DialogService.ShowAsync<MassSync.Maui.Components.Dialogs.CreateConnectionDialog>(
+        var dialog = await DialogService.ShowAsync<MassSync.Web.Components.Dialogs.CreateConnectionDialog>(
             "New App Connection",
             new DialogOptions { MaxWidth = MaxWidth.Large, FullWidth = true });
         var result = await dialog.Result;

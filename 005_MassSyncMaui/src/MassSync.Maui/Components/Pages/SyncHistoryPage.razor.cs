@@ -189,18 +189,18 @@ public class SyncHistoryPage : ComponentBase
 
     private static Color GetStatusColor(MassSync.Domain.Enums.SyncStatus status) => status switch
     {
-        MassSync.Domain.Enums.SyncStatus.Success    => Color.Success,
+        MassSync.Domain.Enums.SyncStatus.Completed  => Color.Success,
         MassSync.Domain.Enums.SyncStatus.Failed     => Color.Error,
-        MassSync.Domain.Enums.SyncStatus.InProgress => Color.Info,
-        MassSync.Domain.Enums.SyncStatus.Scheduled  => Color.Warning,
+        MassSync.Domain.Enums.SyncStatus.Running    => Color.Info,
+        MassSync.Domain.Enums.SyncStatus.Pending    => Color.Warning,
         _                                            => Color.Default
     };
 
     private static string FormatDirection(MassSync.Domain.Enums.SyncDirection dir) => dir switch
     {
-        MassSync.Domain.Enums.SyncDirection.PushOnly => "Push →",
-        MassSync.Domain.Enums.SyncDirection.PullOnly => "← Pull",
-        MassSync.Domain.Enums.SyncDirection.Both => "↔ Both",
+        MassSync.Domain.Enums.SyncDirection.Push => "Push →",
+        MassSync.Domain.Enums.SyncDirection.Pull => "← Pull",
+        MassSync.Domain.Enums.SyncDirection.Bidirectional => "↔ Both",
         _ => dir.ToString()
     };
 

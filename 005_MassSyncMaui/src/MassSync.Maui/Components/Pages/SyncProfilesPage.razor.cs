@@ -3,7 +3,7 @@ namespace MassSync.Maui.Components.Pages;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
-using MassSync.Maui.Components.Dialogs;
+using MassSync.Web.Components.Dialogs;
 using MassSync.Application.Services;
 using MassSync.Application.DTOs;
 using MudBlazor;

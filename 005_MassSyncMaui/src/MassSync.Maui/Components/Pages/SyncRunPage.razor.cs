@@ -84,7 +84,6 @@ public class SyncRunPage : ComponentBase
     {
         SyncStatus.Completed => Color.Success,
         SyncStatus.Failed => Color.Error,
-        SyncStatus.Cancelled => Color.Warning,
         SyncStatus.Running => Color.Info,
         _ => Color.Default,
     };

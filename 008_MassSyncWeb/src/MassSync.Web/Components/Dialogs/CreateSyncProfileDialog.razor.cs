@@ -26,7 +26,7 @@ public class CreateSyncProfileDialog : ComponentBase
     private int? _sourceAppId;
     private int? _targetAppId;
     private SyncDirection _direction = SyncDirection.Push;
-    private ConflictResolution _conflictStrategy = ConflictResolution.LatestTimestampWins;
+    private ConflictResolution _conflictStrategy = ConflictResolution.LatestTimestamp;
     private bool _syncUsers = true;
     private bool _syncCompanies = true;
     private bool _saving;
@@ -97,7 +97,7 @@ public class CreateSyncProfileDialog : ComponentBase
                 stack.AddComponentParameter(60, "ValueChanged", EventCallback.Factory.Create<ConflictResolution>(this, value => _conflictStrategy = value));
                 stack.AddAttribute(61, "ChildContent", (RenderFragment)(items =>
                 {
-                    AddSelectItem(items, 62, ConflictResolution.LatestTimestampWins, "Latest Timestamp Wins");
+                    AddSelectItem(items, 62, ConflictResolution.LatestTimestamp, "Latest Timestamp Wins");
                     AddSelectItem(items, 67, ConflictResolution.SourceWins, "Source Always Wins");
                     AddSelectItem(items, 72, ConflictResolution.TargetWins, "Target Always Wins");
                     AddSelectItem(items, 77, ConflictResolution.Manual, "Manual Resolution");
@@ -187,7 +187,8 @@ public class CreateSyncProfileDialog : ComponentBase
                 _direction,
                 _conflictStrategy,
                 syncUsers: _syncUsers,
-                syncCompanies: _syncCompanies);
+                syncCompanies: _syncCompanies,
+                includedTables: null);
 
             if (result.IsSuccess)
             {

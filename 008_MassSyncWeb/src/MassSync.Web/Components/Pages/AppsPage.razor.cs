@@ -31,7 +31,7 @@ public partial class AppsPage : ComponentBase
         try
         {
             var all = await InventoryService.GetInventoryAsync();
-            _apps = all.Where(a => a.AppType != MassSync.Domain.Enums.AppType.MassSyncSuite).ToList();
+            _apps = all.Where(a => a.AppType != MassSync.Domain.Enums.AppType.MassSync).ToList();
         }
         catch (Exception ex)
         {
@@ -59,7 +59,7 @@ public partial class AppsPage : ComponentBase
             await DialogService.ShowMessageBoxAsync(
                 "App Registered",
                 $"{app.Name} has been registered with the sync hub.\n\n" +
-                $"API Key (copy now — shown once only):\n{result.Value.RawKey}\n\n" +
+                $"API Key (copy now — shown once only):\n{result.Value.PlainKey}\n\n" +
                 $"Configure this key in {app.Name}'s settings to enable automatic sync.",
                 yesText: "Done");
         }
