@@ -38,7 +38,7 @@ public static class QuaverixServer
 
         var app = builder.Build();
 
-        app.MapGet("api/v1/updates/check", (HttpRequest request, string? version, string channel, string platform) =>
+        app.MapGet("api/v1/updates/check", (HttpRequest request, string channel, string platform) =>
         {
             var folder = Path.Combine(releases, channel, platform);
             var newest = Directory.Exists(folder)
@@ -46,9 +46,8 @@ public static class QuaverixServer
                     .Select(d => Version.TryParse(Path.GetFileName(d), out var v) ? v : null)
                     .Where(v => v != null).Max()
                 : null;
-            var current = Version.TryParse(version, out var c) ? c : new Version(0, 0);
             var package = newest == null ? null : Directory.GetFiles(Path.Combine(folder, newest.ToString())).FirstOrDefault();
-            if (newest == null || newest <= current || package == null) return Results.NoContent();
+            if (newest == null || package == null) return Results.NoContent(); // the client compares versions
 
             var bytes = File.ReadAllBytes(package);
             var body = JsonSerializer.SerializeToUtf8Bytes(new
