@@ -4,9 +4,7 @@ namespace Quaverix.UpdateClient;
 
 public interface IUpdateService
 {
-    string GetCurrentVersion();
     string GetCurrentPlatform();
-    string GetCurrentChannel();
     Task<UpdateManifest?> CheckForUpdateAsync(CancellationToken ct = default);
     Task<string> DownloadAndVerifyAsync(UpdateManifest manifest, IProgress<DownloadProgress>? progress = null, CancellationToken ct = default);
     void ScheduleApplyOnRestart(string packagePath);

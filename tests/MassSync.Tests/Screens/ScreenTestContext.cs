@@ -4,6 +4,7 @@ using MassSync.Application.DTOs;
 using MassSync.Application.Services;
 using MassSync.Infrastructure;
 using MassSync.Maui.Components.Layout;
+using MassSync.Tests.Infrastructure;
 using MassSync.Web;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
@@ -11,7 +12,6 @@ using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
-using Quaverix.UpdateClient;
 
 namespace MassSync.Tests.Screens;
 
@@ -82,14 +82,8 @@ public abstract class ScreenTestContext : BunitContext, IAsyncLifetime
     public async Task<RegisteredAppDto> AddAppAsync(int companyId, string name, params string[] companyNames)
     {
         var path = Path.Combine(DataDir, name + ".db");
-        using (var db = new SqliteConnection(DatabaseEncryption.BuildConnectionString(path)))
-        {
-            db.Open();
-            using var cmd = db.CreateCommand();
-            cmd.CommandText = "CREATE TABLE Company (Id INTEGER PRIMARY KEY, Uen TEXT, Name TEXT, UpdatedAt TEXT);" + string.Concat(
-                companyNames.Select((n, i) => $"INSERT INTO Company (Uen, Name, UpdatedAt) VALUES ('U{i}', '{n}', '2026-01-01T00:00:00');"));
-            cmd.ExecuteNonQuery();
-        }
+        Companion.Create(path, "CREATE TABLE Company (Id INTEGER PRIMARY KEY, Uen TEXT, Name TEXT, UpdatedAt TEXT);" + string.Concat(
+            companyNames.Select((n, i) => $"INSERT INTO Company (Uen, Name, UpdatedAt) VALUES ('U{i}', '{n}', '2026-01-01T00:00:00');")));
         SqliteConnection.ClearAllPools();
         return (await Get<IDatabaseDiscoveryService>().RegisterAppManualAsync(companyId, name, "Other", path)).Value!;
     }

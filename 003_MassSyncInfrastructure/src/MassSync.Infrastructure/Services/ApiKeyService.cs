@@ -30,15 +30,8 @@ public class ApiKeyService : IApiKeyService
         if (_currentUser.CompanyId is not { } companyId)
             return Result.Failure<(AppConnectionDto, string)>("No company selected.");
 
-        var key = NewKey();
-        var connection = new AppConnection
-        {
-            CompanyId = companyId,
-            Name = name,
-            AppType = appType,
-            ApiKeyHash = Hash(key),
-            ApiKeyPrefix = key[..12]
-        };
+        var connection = new AppConnection { CompanyId = companyId, Name = name, AppType = appType };
+        var key = SetNewKey(connection);
         _context.AppConnections.Add(connection);
         await _context.SaveChangesAsync(ct);
 
@@ -59,9 +52,7 @@ public class ApiKeyService : IApiKeyService
         if (connection is null)
             return Result.Failure<string>("Connection not found.");
 
-        var key = NewKey();
-        connection.ApiKeyHash = Hash(key);
-        connection.ApiKeyPrefix = key[..12];
+        var key = SetNewKey(connection);
         await _context.SaveChangesAsync(ct);
         return Result.Success(key);
     }
@@ -95,7 +86,14 @@ public class ApiKeyService : IApiKeyService
         return connections.Select(c => ToDto(c, now)).ToList();
     }
 
-    private static string NewKey() => "msk_" + Convert.ToHexStringLower(RandomNumberGenerator.GetBytes(32));
+    // A new random key for the connection; only its hash and prefix are kept
+    private static string SetNewKey(AppConnection connection)
+    {
+        var key = "msk_" + Convert.ToHexStringLower(RandomNumberGenerator.GetBytes(32));
+        connection.ApiKeyHash = Hash(key);
+        connection.ApiKeyPrefix = key[..12];
+        return key;
+    }
 
     private static string Hash(string key) => Convert.ToHexStringLower(SHA256.HashData(Encoding.UTF8.GetBytes(key)));
 

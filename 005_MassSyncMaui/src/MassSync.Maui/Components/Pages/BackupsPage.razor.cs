@@ -124,7 +124,7 @@ public partial class BackupsPage
         }
     }
 
-    private static string FormatSize(long bytes)
+    internal static string FormatSize(long bytes)
     {
         if (bytes >= 1024 * 1024 * 1024) return $"{bytes / (1024.0 * 1024 * 1024):F2} GB";
         if (bytes >= 1024 * 1024) return $"{bytes / (1024.0 * 1024):F1} MB";

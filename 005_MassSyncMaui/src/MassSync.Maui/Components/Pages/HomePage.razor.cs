@@ -79,12 +79,4 @@ public partial class HomePage
             Snackbar.Add(result.Error ?? "Operation failed.", Severity.Error);
         await Load();
     }
-
-    private static string FormatSize(long bytes)
-    {
-        if (bytes >= 1024 * 1024 * 1024) return $"{bytes / (1024.0 * 1024 * 1024):F2} GB";
-        if (bytes >= 1024 * 1024) return $"{bytes / (1024.0 * 1024):F1} MB";
-        if (bytes >= 1024) return $"{bytes / 1024.0:F1} KB";
-        return $"{bytes} B";
-    }
 }
