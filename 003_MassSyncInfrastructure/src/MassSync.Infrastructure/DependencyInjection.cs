@@ -40,6 +40,7 @@ public static class DependencyInjection
         services.AddScoped<IApiKeyService, ApiKeyService>();
         services.AddScoped<IAppInventoryService, AppInventoryService>();
         services.AddScoped<ISyncLedgerService, SyncLedgerService>();
+        services.AddScoped<IHubSyncService, HubSyncService>();
         return services;
     }
 

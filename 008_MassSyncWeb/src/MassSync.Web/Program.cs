@@ -12,4 +12,5 @@ app.Services.InitializeDatabase();
 app.UseAntiforgery();
 app.MapStaticAssets();
 app.MapRazorComponents<App>().AddInteractiveServerRenderMode();
+app.MapHubEndpoints();
 app.Run();

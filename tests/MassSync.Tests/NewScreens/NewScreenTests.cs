@@ -1,4 +1,5 @@
 using Bunit;
+using Bunit.TestDoubles;
 using MassSync.Application.Common.Interfaces;
 using MassSync.Application.Services;
 using MassSync.Domain.Entities;
@@ -29,7 +30,7 @@ public class NewScreenTests(StandIn server) : ScreenTestContext, IClassFixture<S
     [Fact]
     public async Task HomePage_registers_a_discovered_and_a_manual_database_and_removes_one()
     {
-        await SignInAsync();
+        var companyId = await SignInAsync();
         var found = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MassHR", "masshr.db");
         Directory.CreateDirectory(Path.GetDirectoryName(found)!);
         File.WriteAllBytes(found, []);
@@ -53,6 +54,11 @@ public class NewScreenTests(StandIn server) : ScreenTestContext, IClassFixture<S
             Click(cut, "Remove", ".mud-dialog");
             Sees(cut, "Mass HR removed.");
             Assert.Equal(["Payroll"], (await Get<IDatabaseDiscoveryService>().GetRegisteredAppsAsync()).Select(a => a.Name));
+
+            foreach (var app in await Get<IDatabaseDiscoveryService>().DiscoverAppsAsync())
+                await Get<IDatabaseDiscoveryService>().RegisterAppAsync(companyId, app);
+            Click(cut, "Refresh");
+            Sees(cut, "Every database found on this machine is registered.");
         }
         finally { File.Delete(found); }
     }
@@ -108,10 +114,14 @@ public class NewScreenTests(StandIn server) : ScreenTestContext, IClassFixture<S
         cut.FindAll("input")[0].Change("Second Pte Ltd");
         cut.FindAll("input")[1].Change("201912345K");
         Click(cut, "Create");
+        cut.WaitForAssertion(() => Assert.EndsWith("/companies", NavigatedTo)); // reloaded, so MainLayout lists the new company
+        await DisposeComponentsAsync();
+        cut = RenderScreen<CompaniesPage>();
         Sees(cut, "201912345K");
 
         Click(cut, "Switch");
         cut.WaitForAssertion(() => Assert.Equal("Second Pte Ltd", Get<ICurrentUserService>().CompanyName));
+        Assert.Equal(2, Get<BunitNavigationManager>().History.Count(h => h.Options.ForceLoad && h.Uri.EndsWith("/companies")));
 
         Click(cut, "Deactivate");
         Click(cut, "Deactivate", ".mud-dialog");

@@ -1,36 +1,23 @@
 using Bunit;
-using MassSync.Application.Common.Interfaces;
+using MassSync.Application.DTOs;
 using MassSync.Application.Services;
-using MassSync.Domain.Entities;
 using MassSync.Domain.Enums;
-using MassSync.Infrastructure.Persistence;
 using MassSync.Maui.Components.Pages;
 
 namespace MassSync.Tests.Screens;
 
 public class LedgerScreenTests : ScreenTestContext
 {
-    /// <summary>Ledger rows E000..E(count-1) of table Employee pushed by connection "Office HR", newest last; the newest is at version 2.</summary>
+    /// <summary>Ledger rows E000..E(count-1) of table Employee pushed to the hub by connection "Office HR", newest last;
+    /// the newest pushed again, so at version 2.</summary>
     private async Task WriteLedgerAsync(int count)
     {
-        var connection = (await Get<IApiKeyService>().GenerateConnectionAsync("Office HR", AppType.MassHR)).Value.Connection;
-        var db = Get<MassSyncDbContext>();
-        var companyId = Get<ICurrentUserService>().CompanyId!.Value;
-        var rows = Enumerable.Range(0, count).Select(i => new SyncLedger
-        {
-            CompanyId = companyId, AppConnectionId = connection.Id, TableName = "Employee", NaturalKey = $"E{i:000}",
-            Operation = "Insert", RecordData = $"{{\"Name\":\"Employee {i}\"}}", SourceUpdatedAt = DateTime.UtcNow.AddMinutes(i - count)
-        }).ToList();
-        rows[^1].Version = 2;
-        rows[^1].Operation = "Update";
-        db.SyncLedger.AddRange(rows);
-        await db.SaveChangesAsync();
-        db.SyncLedgerHistory.Add(new SyncLedgerHistory
-        {
-            SyncLedgerId = rows[^1].Id, CompanyId = companyId, AppConnectionId = connection.Id, TableName = "Employee",
-            NaturalKey = rows[^1].NaturalKey, Operation = "Insert", RecordData = "{\"Name\":\"First name\"}", SourceUpdatedAt = DateTime.UtcNow.AddDays(-1), Version = 1
-        });
-        await db.SaveChangesAsync();
+        var keys = Get<IApiKeyService>();
+        var connection = (await keys.ValidateApiKeyAsync((await keys.GenerateConnectionAsync("Office HR", AppType.MassHR)).Value.PlainKey))!;
+        var hub = Get<IHubSyncService>();
+        await hub.ProcessPushAsync(connection, new PushRequestDto([.. Enumerable.Range(0, count).Select(i =>
+            new HubRecordDto("Employee", $"E{i:000}", "upsert", $"{{\"Name\":\"Employee {i}\"}}", DateTime.UtcNow.AddMinutes(i - count)))]));
+        await hub.ProcessPushAsync(connection, new PushRequestDto([new("Employee", $"E{count - 1:000}", "upsert", "{\"Name\":\"Renamed\"}", DateTime.UtcNow)]));
     }
 
     [Fact]

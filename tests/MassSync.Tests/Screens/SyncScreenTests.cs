@@ -37,6 +37,8 @@ public class SyncScreenTests : ScreenTestContext
         Click(cut, "New Profile");
         Pick(cut, "Source App", "hr (Other)");
         Pick(cut, "Target App", "books (Other)");
+        // the source field keeps its text when the target list changes
+        cut.WaitForAssertion(() => Assert.Equal("hr (Other)", cut.Find("[role=combobox][aria-label='Source App']").TextContent));
         Click(cut, "Create", ".mud-dialog");
         Sees(cut, "Sync profile created.");
         Sees(cut, "Active");

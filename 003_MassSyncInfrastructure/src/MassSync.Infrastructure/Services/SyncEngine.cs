@@ -26,7 +26,7 @@ public class SyncEngine : ISyncEngine
 
     // Order matters: run tables with no FKs first, then tables that reference them.
     // Each phase MUST fully complete before the next begins.
-    private static readonly string[][] SyncPhases =
+    internal static readonly string[][] SyncPhases =
     [
         // Phase 1: Master/reference tables — no FK dependencies
         ["Company", "CpfRate", "SelfHelpGroupRate"],
@@ -711,7 +711,7 @@ public class SyncEngine : ISyncEngine
     }
 
     // Cross-app sync: only these tables are compatible across different app schemas
-    private static readonly HashSet<string> CrossAppSharedTables = new(StringComparer.OrdinalIgnoreCase)
+    internal static readonly HashSet<string> CrossAppSharedTables = new(StringComparer.OrdinalIgnoreCase)
     {
         "User", "Company", "UserCompany", "CompanySetting", "Notification"
     };

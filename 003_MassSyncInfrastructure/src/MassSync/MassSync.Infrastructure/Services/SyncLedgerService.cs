@@ -245,18 +245,7 @@ public class SyncLedgerService : ISyncLedgerService
         if (currentEntry == null) return Result.Failure("Ledger entry not found.");
 
         // Archive current state before rollback
-        _context.SyncLedgerHistory.Add(new Domain.Entities.SyncLedgerHistory
-        {
-            SyncLedgerId = currentEntry.Id,
-            CompanyId = currentEntry.CompanyId,
-            AppConnectionId = currentEntry.AppConnectionId,
-            TableName = currentEntry.TableName,
-            NaturalKey = currentEntry.NaturalKey,
-            Operation = currentEntry.Operation,
-            RecordData = currentEntry.RecordData,
-            SourceUpdatedAt = currentEntry.SourceUpdatedAt,
-            Version = currentEntry.Version
-        });
+        _context.SyncLedgerHistory.Add(Archive(currentEntry));
 
         // Apply rollback values
         currentEntry.Operation = historyEntry.Operation;
@@ -272,4 +261,18 @@ public class SyncLedgerService : ISyncLedgerService
 
         return Result.Success();
     }
+
+    /// <summary>The history row that keeps a ledger entry's current state before it is replaced.</summary>
+    internal static Domain.Entities.SyncLedgerHistory Archive(Domain.Entities.SyncLedger entry) => new()
+    {
+        SyncLedgerId = entry.Id,
+        CompanyId = entry.CompanyId,
+        AppConnectionId = entry.AppConnectionId,
+        TableName = entry.TableName,
+        NaturalKey = entry.NaturalKey,
+        Operation = entry.Operation,
+        RecordData = entry.RecordData,
+        SourceUpdatedAt = entry.SourceUpdatedAt,
+        Version = entry.Version
+    };
 }

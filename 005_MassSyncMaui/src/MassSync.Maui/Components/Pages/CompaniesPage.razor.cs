@@ -15,6 +15,7 @@ public partial class CompaniesPage
     [Inject] private IAuthenticationService AuthService { get; set; } = null!;
     [Inject] private ICurrentUserService CurrentUser { get; set; } = null!;
     [Inject] private LocalAuthenticationStateProvider AuthStateProvider { get; set; } = null!;
+    [Inject] private NavigationManager Navigation { get; set; } = null!;
 
     private List<CompanyDto> _companies = [];
     private string _name = "";
@@ -34,7 +35,7 @@ public partial class CompaniesPage
         {
             Snackbar.Add($"Company {result.Value!.Name} created.", Severity.Success);
             _name = _uen = "";
-            await LoadCompanies();
+            Navigation.NavigateTo("/companies", true); // MainLayout loads its company list anew
         }
         else
         {
@@ -49,6 +50,7 @@ public partial class CompaniesPage
         {
             AuthStateProvider.NotifyAuthenticationStateChanged();
             Snackbar.Add($"Switched to {company.Name}.", Severity.Success);
+            Navigation.NavigateTo("/companies", true);
         }
         else
         {

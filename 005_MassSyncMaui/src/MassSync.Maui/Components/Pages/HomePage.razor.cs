@@ -18,14 +18,16 @@ public partial class HomePage
 
     private List<DiscoveredAppDto> _discovered = [];
     private List<RegisteredAppDto> _registered = [];
+    private bool _anyFound;
 
     protected override Task OnInitializedAsync() => Load();
 
     private async Task Load()
     {
         _registered = [.. await DiscoveryService.GetRegisteredAppsAsync()];
-        _discovered = [.. (await DiscoveryService.DiscoverAppsAsync())
-            .Where(d => !_registered.Any(r => r.DatabasePath == d.DatabasePath))];
+        var found = await DiscoveryService.DiscoverAppsAsync();
+        _anyFound = found.Count > 0;
+        _discovered = [.. found.Where(d => !_registered.Any(r => r.DatabasePath == d.DatabasePath))];
     }
 
     private async Task Register(DiscoveredAppDto app)

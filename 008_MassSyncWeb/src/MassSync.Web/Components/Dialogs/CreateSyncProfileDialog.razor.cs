@@ -169,6 +169,7 @@ public class CreateSyncProfileDialog : ComponentBase
     private static void AddSelectItem<T>(RenderTreeBuilder builder, int sequence, T value, string text)
     {
         builder.OpenComponent<MudSelectItem<T>>(sequence);
+        builder.SetKey(value); // the other list's filter must not make this list's items change places
         builder.AddComponentParameter(sequence + 1, "Value", value);
         builder.AddAttribute(sequence + 2, "ChildContent", (RenderFragment)(b => b.AddContent(sequence + 3, text)));
         builder.CloseComponent();
