@@ -32,7 +32,8 @@ public class IntegrationEventProcessor
         CancellationToken ct = default)
     {
         var events = await getPending();
-        var handlerMap = _services.GetServices<IIntegrationEventHandler>()
+        await using var scope = _services.CreateAsyncScope();
+        var handlerMap = scope.ServiceProvider.GetServices<IIntegrationEventHandler>()
             .ToDictionary(h => h.EventType);
 
         foreach (var evt in events)

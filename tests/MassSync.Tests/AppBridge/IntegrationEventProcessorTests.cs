@@ -26,7 +26,7 @@ public class IntegrationEventProcessorTests
             .AddAppBridge()
             .AddIntegrationEventHandler<PayrollHandler>()
             .AddIntegrationEventHandler<ThrowingHandler>()
-            .BuildServiceProvider();
+            .BuildServiceProvider(validateScopes: true);
         var handled = new IntegrationEvent { Id = 1, EventType = EventTypes.PayrollFinalized };
         var rejected = new IntegrationEvent { Id = 2, EventType = EventTypes.PayrollFinalized, Payload = "reject" };
         var thrown = new IntegrationEvent { Id = 3, EventType = EventTypes.ClaimApproved };
