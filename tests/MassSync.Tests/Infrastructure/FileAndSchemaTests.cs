@@ -30,12 +30,12 @@ public class FileAndSchemaTests
     {
         using var host = new InfrastructureHost();
         var schema = host.Get<ISchemaIntrospectionService>();
-        var hr = host.CompanionDb("hr.db");
+        var hr = host.CompanionDb("hr.db", Companion.HrSchema + "CREATE TABLE Preference (Id INTEGER PRIMARY KEY); CREATE TABLE __EFMigrationsHistory (MigrationId TEXT);");
         var accounting = host.CompanionDb("ca.db", Companion.AccountingSchema.Replace(
             "Employee (Id INTEGER PRIMARY KEY, CompanyId INTEGER, EmployeeCode TEXT, Name TEXT, UpdatedAt TEXT)", "Employee (Id INTEGER PRIMARY KEY, Badge TEXT, Grade TEXT, Shift TEXT)"));
 
         var tables = await schema.GetSchemaAsync(hr);
-        Assert.Equal(["Company", "Employee", "User"], tables.Select(t => t.TableName));
+        Assert.Equal(["Company", "Employee", "Preference", "User"], tables.Select(t => t.TableName));
         var id = tables[0].Columns[0];
         Assert.Equal(("Id", "INTEGER", true), (id.Name, id.Type, id.IsPrimaryKey));
         Assert.Equal(["Id", "Name", "Uen", "IsActive", "UpdatedAt"], tables[0].Columns.Select(c => c.Name));

@@ -30,7 +30,7 @@ public class SchemaIntrospectionService : ISchemaIntrospectionService
                 FROM sqlite_master 
                 WHERE type='table' 
                 AND name NOT LIKE 'sqlite_%' 
-                AND name NOT LIKE '__EF%'
+                AND name NOT LIKE '\_\_EF%' ESCAPE '\'
                 ORDER BY name;
             ";
             await using var reader = await cmd.ExecuteReaderAsync(ct);
