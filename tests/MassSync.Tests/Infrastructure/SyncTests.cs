@@ -97,6 +97,27 @@ public class SyncTests
         Assert.Equal(SyncStatus.Completed, progress.Reports[^1].Status);
     }
 
+    private sealed class CancelOnPush(CancellationTokenSource cts) : IProgress<SyncProgressDto>
+    {
+        public void Report(SyncProgressDto value)
+        {
+            if (value.CurrentPhase.StartsWith("Push"))
+                cts.Cancel();
+        }
+    }
+
+    [Fact]
+    public async Task A_cancelled_run_is_stored_as_failed()
+    {
+        using var setup = await SetUpAsync(SyncDirection.Push, ConflictResolution.LatestTimestamp);
+        using var cts = new CancellationTokenSource();
+
+        var job = (await setup.Host.Get<ISyncEngine>().ExecuteSyncAsync(setup.ProfileId, new CancelOnPush(cts), cts.Token)).Value!;
+
+        Assert.Equal((SyncStatus.Failed, "Sync cancelled by user."), (job.Status, job.ErrorMessage));
+        Assert.Equal(SyncStatus.Failed, (await setup.Host.Db.SyncJobs.AsNoTracking().SingleAsync()).Status);
+    }
+
     [Theory]
     [InlineData(ConflictResolution.SourceWins, "Cat source", SyncStatus.Completed)]
     [InlineData(ConflictResolution.TargetWins, "Cat target", SyncStatus.Completed)]

@@ -252,7 +252,7 @@ public class SyncEngine : ISyncEngine
         }
 
         job.DetailedLog = JsonSerializer.Serialize(logs);
-        await _context.SaveChangesAsync(ct);
+        await _context.SaveChangesAsync(CancellationToken.None);
 
         // Final progress report
         ReportProgress(progress, job.Id, job.Status, "Complete", "", 0, 0,
