@@ -83,15 +83,15 @@ public class SchemaIntrospectionService : ISchemaIntrospectionService
             var targetColumns = targetTable.Columns.Select(c => c.Name).ToHashSet(StringComparer.OrdinalIgnoreCase);
 
             var commonColumns = sourceColumns.Intersect(targetColumns, StringComparer.OrdinalIgnoreCase).Count();
-            var nonEmptySource = sourceColumns.Count;
-            var nonEmptyTarget = targetColumns.Count;
+            var sourceColumnCount = sourceColumns.Count;
+            var targetColumnCount = targetColumns.Count;
 
-            if (nonEmptySource == 0 || nonEmptyTarget == 0)
+            if (sourceColumnCount == 0 || targetColumnCount == 0)
             {
                 continue;
             }
 
-            var overlapRatio = commonColumns / (double)Math.Min(nonEmptySource, nonEmptyTarget);
+            var overlapRatio = commonColumns / (double)Math.Min(sourceColumnCount, targetColumnCount);
             if (overlapRatio >= 0.5)
             {
                 result.Add(tableName);
