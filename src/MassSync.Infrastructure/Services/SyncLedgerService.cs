@@ -114,7 +114,7 @@ public class SyncLedgerService : ISyncLedgerService
 
     public async Task<IReadOnlyList<SyncLedgerEntryDto>> GetRecentActivityAsync(int count = 50, CancellationToken ct = default)
     {
-        var items = await _context.SyncLedger
+        return await _context.SyncLedger
             .IgnoreQueryFilters()
             .Include(l => l.AppConnection)
             .OrderByDescending(l => l.CreatedAt)
@@ -131,8 +131,6 @@ public class SyncLedgerService : ISyncLedgerService
                 l.CreatedAt,
                 l.Version))
             .ToListAsync(ct);
-
-        return items;
     }
 
     public async Task<IReadOnlyList<AppSyncStatsDto>> GetAppSyncStatsAsync(CancellationToken ct = default)
