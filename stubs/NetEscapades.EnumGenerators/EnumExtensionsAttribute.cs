@@ -1,5 +1,5 @@
 // Stand-in for the NetEscapades.EnumGenerators package, which is not served here.
-// Only the members that the 004 enum helpers name: the marker attribute and MetadataSource.
+// Only the members that the MudBlazor.EnumExtensions enum helpers name: the marker attribute and MetadataSource.
 namespace NetEscapades.EnumGenerators;
 
 /// <summary>Marks an enum whose extension methods are generated.</summary>
