@@ -13,7 +13,7 @@ namespace MassSync.Maui.Components.Layout
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
             __builder.OpenComponent<MudThemeProvider>(0);
-            __builder.AddComponentParameter(1, "Theme", (object) _theme);
+            __builder.AddComponentParameter(1, "Theme", _theme);
             __builder.CloseComponent();
             __builder.AddMarkupContent(2, "\n");
             __builder.OpenComponent<MudPopoverProvider>(3);

@@ -82,7 +82,7 @@ namespace MassSync.Maui.Components.Layout
         protected override void BuildRenderTree(RenderTreeBuilder __b)
         {
             __b.OpenComponent<MudThemeProvider>(0);
-            __b.AddComponentParameter(1, "Theme", (object) _theme);
+            __b.AddComponentParameter(1, "Theme", _theme);
             __b.CloseComponent();
             __b.AddMarkupContent(2, "\n");
             __b.OpenComponent<MudPopoverProvider>(3);
@@ -96,15 +96,15 @@ namespace MassSync.Maui.Components.Layout
             if(_checkingLicense)
             {
                 __b.OpenComponent<MudContainer>(8);
-                __b.AddComponentParameter(9, "MaxWidth", (object) MaxWidth.Medium);
-                __b.AddComponentParameter(10, "Class", (object) "d-flex align-center justify-center");
-                __b.AddComponentParameter(11, "Style", (object) "min-height: 100vh;");
-                __b.AddAttribute(12, "ChildContent", (object) (RenderFragment) (__builder2 =>
+                __b.AddComponentParameter(9, "MaxWidth", MaxWidth.Medium);
+                __b.AddComponentParameter(10, "Class", "d-flex align-center justify-center");
+                __b.AddComponentParameter(11, "Style", "min-height: 100vh;");
+                __b.AddAttribute(12, "ChildContent", (RenderFragment) (__builder2 =>
                {
                    __builder2.OpenComponent<MudProgressCircular>(13);
-                   __builder2.AddComponentParameter(14, "Color", (object) MudBlazor.Color.Primary);
-                   __builder2.AddComponentParameter(15, "Indeterminate", (object) true);
-                   __builder2.AddComponentParameter(16, "Size", (object) MudBlazor.Size.Large);
+                   __builder2.AddComponentParameter(14, "Color", MudBlazor.Color.Primary);
+                   __builder2.AddComponentParameter(15, "Indeterminate", true);
+                   __builder2.AddComponentParameter(16, "Size", MudBlazor.Size.Large);
                    __builder2.CloseComponent();
                }));
                 __b.CloseComponent();
@@ -112,45 +112,45 @@ namespace MassSync.Maui.Components.Layout
             else
             {
                 __b.OpenComponent<AuthorizeView>(17);
-                __b.AddAttribute(18, "Authorized", (object) (RenderFragment<AuthenticationState>) (context =>
+                __b.AddAttribute(18, "Authorized", (RenderFragment<AuthenticationState>) (context =>
                 (__builder2 =>
                {
                    __builder2.OpenComponent<MudLayout>(19);
-                   __builder2.AddAttribute(20, "ChildContent", (object) (RenderFragment) (__builder3 =>
+                   __builder2.AddAttribute(20, "ChildContent", (RenderFragment) (__builder3 =>
                     {
                         __builder3.OpenComponent<MudAppBar>(21);
-                        __builder3.AddComponentParameter(22, "Elevation", (object) 1);
-                        __builder3.AddComponentParameter(23, "Color", (object) MudBlazor.Color.Primary);
-                        __builder3.AddAttribute(24, "ChildContent", (object) (RenderFragment) (__builder4 =>
+                        __builder3.AddComponentParameter(22, "Elevation", 1);
+                        __builder3.AddComponentParameter(23, "Color", MudBlazor.Color.Primary);
+                        __builder3.AddAttribute(24, "ChildContent", (RenderFragment) (__builder4 =>
                         {
                             __builder4.OpenComponent<MudIconButton>(25);
-                            __builder4.AddComponentParameter(26, "Icon", (object) "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M3 18h18v-2H3v2zm0-5h18v-2H3v2zm0-7v2h18V6H3z\"/>");
-                            __builder4.AddComponentParameter(27, "Color", (object) MudBlazor.Color.Inherit);
-                            __builder4.AddComponentParameter(28, "Edge", (object) MudBlazor.Edge.Start);
-                            __builder4.AddComponentParameter(29, "OnClick", (object) EventCallback.Factory.Create<MouseEventArgs>((object) this, new Action(ToggleDrawer)));
+                            __builder4.AddComponentParameter(26, "Icon", "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M3 18h18v-2H3v2zm0-5h18v-2H3v2zm0-7v2h18V6H3z\"/>");
+                            __builder4.AddComponentParameter(27, "Color", MudBlazor.Color.Inherit);
+                            __builder4.AddComponentParameter(28, "Edge", MudBlazor.Edge.Start);
+                            __builder4.AddComponentParameter(29, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, ToggleDrawer));
                             __builder4.CloseComponent();
                             __builder4.AddMarkupContent(30, "\n                    ");
                             __builder4.OpenComponent<MudText>(31);
-                            __builder4.AddComponentParameter(32, "Typo", (object) MudBlazor.Typo.h6);
-                            __builder4.AddComponentParameter(33, "Class", (object) "ml-3");
-                            __builder4.AddAttribute(34, "ChildContent", (object) (RenderFragment) (__builder5 => { __builder5.AddContent(35, "Mass Sync"); }));
+                            __builder4.AddComponentParameter(32, "Typo", MudBlazor.Typo.h6);
+                            __builder4.AddComponentParameter(33, "Class", "ml-3");
+                            __builder4.AddAttribute(34, "ChildContent", (RenderFragment) (__builder5 => { __builder5.AddContent(35, "Mass Sync"); }));
                             __builder4.CloseComponent();
                             if(_companies.Count > 1)
                             {
                                 __builder4.OpenComponent<MudSelect<int>>(36);
-                                __builder4.AddComponentParameter(37, "Value", (object) (CurrentUser.CompanyId ?? 0));
-                                __builder4.AddComponentParameter(38, "ValueChanged", (object) EventCallback.Factory.Create<int>((object) this, (Func<int, Task>) OnCompanyChanged));
-                                __builder4.AddComponentParameter(39, "Variant", (object) MudBlazor.Variant.Text);
-                                __builder4.AddComponentParameter(40, "Dense", (object) true);
-                                __builder4.AddComponentParameter(41, "Class", (object) "ml-4");
-                                __builder4.AddComponentParameter(42, "Style", (object) "color: white; max-width: 250px;");
-                                __builder4.AddAttribute(43, "ChildContent", (object) (RenderFragment) (__builder5 =>
+                                __builder4.AddComponentParameter(37, "Value", CurrentUser.CompanyId ?? 0);
+                                __builder4.AddComponentParameter(38, "ValueChanged", EventCallback.Factory.Create<int>(this, OnCompanyChanged));
+                                __builder4.AddComponentParameter(39, "Variant", MudBlazor.Variant.Text);
+                                __builder4.AddComponentParameter(40, "Dense", true);
+                                __builder4.AddComponentParameter(41, "Class", "ml-4");
+                                __builder4.AddComponentParameter(42, "Style", "color: white; max-width: 250px;");
+                                __builder4.AddAttribute(43, "ChildContent", (RenderFragment) (__builder5 =>
                                 {
                                     foreach (CompanyDto company in _companies)
                                     {
                                         __builder5.OpenComponent<MudSelectItem<int>>(44);
-                                        __builder5.AddComponentParameter(45, "Value", (object) company.Id);
-                                        __builder5.AddAttribute(46, "ChildContent", (object) (RenderFragment) (__builder6 => __builder6.AddContent(47, company.Name)));
+                                        __builder5.AddComponentParameter(45, "Value", company.Id);
+                                        __builder5.AddAttribute(46, "ChildContent", (RenderFragment) (__builder6 => __builder6.AddContent(47, company.Name)));
                                         __builder5.CloseComponent();
                                     }
                                 }));
@@ -159,37 +159,37 @@ namespace MassSync.Maui.Components.Layout
                             else if(_companies.Count == 1)
                             {
                                 __builder4.OpenComponent<MudButton>(48);
-                                __builder4.AddComponentParameter(49, "Variant", (object) MudBlazor.Variant.Text);
-                                __builder4.AddComponentParameter(50, "Color", (object) MudBlazor.Color.Inherit);
-                                __builder4.AddComponentParameter(51, "Class", (object) "ml-4");
-                                __builder4.AddComponentParameter(52, "Style", (object) "text-transform: none; opacity: 0.9;");
-                                __builder4.AddComponentParameter(53, "Href", (object) "/companies");
-                                __builder4.AddAttribute(54, "ChildContent", (object) (RenderFragment) (__builder5 => { __builder5.AddContent(55, _companies[0].Name); }));
+                                __builder4.AddComponentParameter(49, "Variant", MudBlazor.Variant.Text);
+                                __builder4.AddComponentParameter(50, "Color", MudBlazor.Color.Inherit);
+                                __builder4.AddComponentParameter(51, "Class", "ml-4");
+                                __builder4.AddComponentParameter(52, "Style", "text-transform: none; opacity: 0.9;");
+                                __builder4.AddComponentParameter(53, "Href", "/companies");
+                                __builder4.AddAttribute(54, "ChildContent", (RenderFragment) (__builder5 => { __builder5.AddContent(55, _companies[0].Name); }));
                                 __builder4.CloseComponent();
                             }
                             __builder4.OpenComponent<MudSpacer>(56);
                             __builder4.CloseComponent();
                             __builder4.AddMarkupContent(57, "\n                    ");
                             __builder4.OpenComponent<MudText>(58);
-                            __builder4.AddComponentParameter(59, "Typo", (object) MudBlazor.Typo.body2);
-                            __builder4.AddComponentParameter(60, "Class", (object) "mr-4");
-                            __builder4.AddAttribute(61, "ChildContent", (object) (RenderFragment) (__builder5 => { __builder5.AddContent(62, CurrentUser.Email); }));
+                            __builder4.AddComponentParameter(59, "Typo", MudBlazor.Typo.body2);
+                            __builder4.AddComponentParameter(60, "Class", "mr-4");
+                            __builder4.AddAttribute(61, "ChildContent", (RenderFragment) (__builder5 => { __builder5.AddContent(62, CurrentUser.Email); }));
                             __builder4.CloseComponent();
                             __builder4.AddMarkupContent(63, "\n                    ");
                             __builder4.OpenComponent<MudIconButton>(64);
-                            __builder4.AddComponentParameter(65, "Icon", (object) "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M17 7l-1.41 1.41L18.17 11H8v2h10.17l-2.58 2.58L17 17l5-5zM4 5h8V3H4c-1.1 0-2 .9-2 2v14c0 1.1.9 2 2 2h8v-2H4V5z\"/>");
-                            __builder4.AddComponentParameter(66, "Color", (object) MudBlazor.Color.Inherit);
-                            __builder4.AddComponentParameter(67, "OnClick", (object) EventCallback.Factory.Create<MouseEventArgs>((object) this, new Func<Task>(Logout)));
+                            __builder4.AddComponentParameter(65, "Icon", "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M17 7l-1.41 1.41L18.17 11H8v2h10.17l-2.58 2.58L17 17l5-5zM4 5h8V3H4c-1.1 0-2 .9-2 2v14c0 1.1.9 2 2 2h8v-2H4V5z\"/>");
+                            __builder4.AddComponentParameter(66, "Color", MudBlazor.Color.Inherit);
+                            __builder4.AddComponentParameter(67, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, Logout));
                             __builder4.CloseComponent();
                         }));
                         __builder3.CloseComponent();
                         __builder3.AddMarkupContent(68, "\n\n                ");
                         __builder3.OpenComponent<MudDrawer>(69);
-                        __builder3.AddComponentParameter(70, "ClipMode", (object) DrawerClipMode.Always);
-                        __builder3.AddComponentParameter(71, "Elevation", (object) 2);
-                        __builder3.AddComponentParameter(72, "Open", (object) _drawerOpen);
-                        __builder3.AddComponentParameter(73, "OpenChanged", (object) EventCallback.Factory.Create<bool>((object) this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<bool>((object) this, (Action<bool>) (__value => _drawerOpen = __value), _drawerOpen)));
-                        __builder3.AddAttribute(74, "ChildContent", (object) (RenderFragment) (__builder4 =>
+                        __builder3.AddComponentParameter(70, "ClipMode", DrawerClipMode.Always);
+                        __builder3.AddComponentParameter(71, "Elevation", 2);
+                        __builder3.AddComponentParameter(72, "Open", _drawerOpen);
+                        __builder3.AddComponentParameter(73, "OpenChanged", EventCallback.Factory.Create<bool>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<bool>(this, (Action<bool>) (__value => _drawerOpen = __value), _drawerOpen)));
+                        __builder3.AddAttribute(74, "ChildContent", (RenderFragment) (__builder4 =>
                         {
                             __builder4.OpenComponent<MassSync.Maui.Components.Layout.NavMenu>(75);
                             __builder4.CloseComponent();
@@ -197,17 +197,17 @@ namespace MassSync.Maui.Components.Layout
                         __builder3.CloseComponent();
                         __builder3.AddMarkupContent(76, "\n\n                ");
                         __builder3.OpenComponent<MudMainContent>(77);
-                        __builder3.AddComponentParameter(78, "Class", (object) "pt-16");
-                        __builder3.AddAttribute(79, "ChildContent", (object) (RenderFragment) (__builder4 =>
+                        __builder3.AddComponentParameter(78, "Class", "pt-16");
+                        __builder3.AddAttribute(79, "ChildContent", (RenderFragment) (__builder4 =>
                         {
                             if(_licenseResult?.IsOffline ?? false)
                             {
                                 __builder4.OpenComponent<MudAlert>(80);
-                                __builder4.AddComponentParameter(81, "Severity", (object) MudBlazor.Severity.Warning);
-                                __builder4.AddComponentParameter(82, "Variant", (object) MudBlazor.Variant.Filled);
-                                __builder4.AddComponentParameter(83, "Dense", (object) true);
-                                __builder4.AddComponentParameter(84, "Class", (object) "rounded-0");
-                                __builder4.AddAttribute(85, "ChildContent", (object) (RenderFragment) (__builder5 =>
+                                __builder4.AddComponentParameter(81, "Severity", MudBlazor.Severity.Warning);
+                                __builder4.AddComponentParameter(82, "Variant", MudBlazor.Variant.Filled);
+                                __builder4.AddComponentParameter(83, "Dense", true);
+                                __builder4.AddComponentParameter(84, "Class", "rounded-0");
+                                __builder4.AddAttribute(85, "ChildContent", (RenderFragment) (__builder5 =>
                                {
                                    __builder5.AddMarkupContent(86, "\n                            License server unreachable — running in offline mode (");
                                    __builder5.AddContent(87, _licenseResult.GraceDaysRemaining);
@@ -218,19 +218,19 @@ namespace MassSync.Maui.Components.Layout
                             if(_updateAvailable != null)
                             {
                                 __builder4.OpenComponent<MudAlert>(89);
-                                __builder4.AddComponentParameter(90, "Severity", (object) MudBlazor.Severity.Info);
-                                __builder4.AddComponentParameter(91, "Dense", (object) true);
-                                __builder4.AddComponentParameter(92, "Class", (object) "rounded-0");
-                                __builder4.AddComponentParameter(93, "CloseIconClicked", (object) EventCallback.Factory.Create<MudAlert>((object) this, (Action) (() => _updateAvailable = null)));
-                                __builder4.AddAttribute(94, "ChildContent", (object) (RenderFragment) (__builder5 =>
+                                __builder4.AddComponentParameter(90, "Severity", MudBlazor.Severity.Info);
+                                __builder4.AddComponentParameter(91, "Dense", true);
+                                __builder4.AddComponentParameter(92, "Class", "rounded-0");
+                                __builder4.AddComponentParameter(93, "CloseIconClicked", EventCallback.Factory.Create<MudAlert>(this, (Action) (() => _updateAvailable = null)));
+                                __builder4.AddAttribute(94, "ChildContent", (RenderFragment) (__builder5 =>
                                {
                                    __builder5.AddMarkupContent(95, "\n                            Update available: v");
                                    __builder5.AddContent(96, _updateAvailable.Version);
                                    __builder5.AddMarkupContent(97, " &mdash;\n                            ");
                                    __builder5.OpenComponent<MudLink>(98);
-                                   __builder5.AddComponentParameter(99, "Href", (object) "/settings");
-                                   __builder5.AddComponentParameter(100, "Color", (object) MudBlazor.Color.Inherit);
-                                   __builder5.AddAttribute(101, "ChildContent", (object) (RenderFragment) (__builder6 =>
+                                   __builder5.AddComponentParameter(99, "Href", "/settings");
+                                   __builder5.AddComponentParameter(100, "Color", MudBlazor.Color.Inherit);
+                                   __builder5.AddAttribute(101, "ChildContent", (RenderFragment) (__builder6 =>
                                    {
                                        __builder6.AddMarkupContent(102, "<b>View Details</b>");
                                    }));
@@ -239,16 +239,16 @@ namespace MassSync.Maui.Components.Layout
                                 __builder4.CloseComponent();
                             }
                             __builder4.OpenComponent<MudContainer>(103);
-                            __builder4.AddComponentParameter(104, "MaxWidth", (object) MaxWidth.Large);
-                            __builder4.AddComponentParameter(105, "Class", (object) "mt-4 pb-6");
-                            __builder4.AddAttribute(106, "ChildContent", (object) (RenderFragment) (__builder5 => { __builder5.AddContent(107, Body); }));
+                            __builder4.AddComponentParameter(104, "MaxWidth", MaxWidth.Large);
+                            __builder4.AddComponentParameter(105, "Class", "mt-4 pb-6");
+                            __builder4.AddAttribute(106, "ChildContent", (RenderFragment) (__builder5 => { __builder5.AddContent(107, Body); }));
                             __builder4.CloseComponent();
                         }));
                         __builder3.CloseComponent();
                     }));
                     __builder2.CloseComponent();
                 })));
-                __b.AddAttribute(108, "NotAuthorized", (object) (RenderFragment<AuthenticationState>) (context => (__builder2 =>
+                __b.AddAttribute(108, "NotAuthorized", (RenderFragment<AuthenticationState>) (context => (__builder2 =>
                {
                    string str = SessionStore.HasPendingSharedSession ? "/lock" : "/login";
                    Navigation.NavigateTo(str);
@@ -294,7 +294,7 @@ namespace MassSync.Maui.Components.Layout
                 if(updateManifest == null)
                     return;
                 _updateAvailable = updateManifest;
-                await InvokeAsync(new Action(StateHasChanged));
+                await InvokeAsync(StateHasChanged);
             }
             catch
             {

@@ -32,9 +32,9 @@ namespace MassSync.Maui.Components.Layout
                 foreach (var link in _links)
                 {
                     __builder2.OpenComponent<MudNavLink>(2);
-                    __builder2.AddComponentParameter(3, "Href", (object) link.Href);
-                    __builder2.AddComponentParameter(4, "Icon", (object) link.Icon);
-                    __builder2.AddComponentParameter(5, "Match", (object) (link.Href == "/" ? NavLinkMatch.All : NavLinkMatch.Prefix));
+                    __builder2.AddComponentParameter(3, "Href", link.Href);
+                    __builder2.AddComponentParameter(4, "Icon", link.Icon);
+                    __builder2.AddComponentParameter(5, "Match", link.Href == "/" ? NavLinkMatch.All : NavLinkMatch.Prefix);
                     __builder2.AddAttribute(6, "ChildContent", (RenderFragment) (__builder3 => __builder3.AddContent(7, link.Text)));
                     __builder2.CloseComponent();
                 }

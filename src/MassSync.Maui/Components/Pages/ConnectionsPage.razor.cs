@@ -136,8 +136,8 @@ public class ConnectionsPage : ComponentBase
         builder.AddComponentParameter(76, "ChildContent", (RenderFragment)(cell =>
         {
             cell.OpenComponent<MudChip<string>>(77);
-            cell.AddComponentParameter(78, "Color", (Color?)GetStatusColor(context.Status));
-            cell.AddComponentParameter(79, "Size", (Size?)Size.Small);
+            cell.AddComponentParameter(78, "Color", GetStatusColor(context.Status));
+            cell.AddComponentParameter(79, "Size", Size.Small);
             cell.AddComponentParameter(80, "ChildContent", (RenderFragment)(chip => chip.AddContent(81, context.Status)));
             cell.CloseComponent();
         }));
@@ -171,8 +171,8 @@ public class ConnectionsPage : ComponentBase
         builder.AddComponentParameter(97, "ChildContent", (RenderFragment)(cell =>
         {
             cell.OpenComponent<MudChip<string>>(98);
-            cell.AddComponentParameter(99, "Color", (Color?)Color.Info);
-            cell.AddComponentParameter(100, "Size", (Size?)Size.Small);
+            cell.AddComponentParameter(99, "Color", Color.Info);
+            cell.AddComponentParameter(100, "Size", Size.Small);
             cell.AddComponentParameter(101, "ChildContent", (RenderFragment)(chip => chip.AddContent(102, context.AppType)));
             cell.CloseComponent();
         }));

@@ -37,7 +37,7 @@ namespace MassSync.Maui.Components.Pages
                 {
                     paper.OpenComponent<MudStack>(0);
                     paper.AddComponentParameter(1, "Spacing", 4);
-                    paper.AddComponentParameter(2, "AlignItems", (AlignItems?)AlignItems.Center);
+                    paper.AddComponentParameter(2, "AlignItems", AlignItems.Center);
                     paper.AddComponentParameter(3, "ChildContent", (RenderFragment)BuildLockForm);
                     paper.CloseComponent();
                 }));

@@ -100,8 +100,8 @@ public class SyncHistoryPage : ComponentBase
         AddCell(builder, cell =>
         {
             cell.OpenComponent<MudChip<string>>(0);
-            cell.AddComponentParameter(1, "Color", (Color?)GetStatusColor(job.Status));
-            cell.AddComponentParameter(2, "Size", (Size?)Size.Small);
+            cell.AddComponentParameter(1, "Color", GetStatusColor(job.Status));
+            cell.AddComponentParameter(2, "Size", Size.Small);
             cell.AddComponentParameter(3, "ChildContent", (RenderFragment)(text => text.AddContent(0, job.Status)));
             cell.CloseComponent();
         });
@@ -115,8 +115,8 @@ public class SyncHistoryPage : ComponentBase
             if (job.ConflictsDetected > 0)
             {
                 cell.OpenComponent<MudChip<string>>(0);
-                cell.AddComponentParameter(1, "Color", (Color?)Color.Error);
-                cell.AddComponentParameter(2, "Size", (Size?)Size.Small);
+                cell.AddComponentParameter(1, "Color", Color.Error);
+                cell.AddComponentParameter(2, "Size", Size.Small);
                 cell.AddComponentParameter(3, "ChildContent",
                     (RenderFragment)(text => text.AddContent(0, $"{job.ConflictsDetected} ({job.ConflictsResolved} resolved)")));
                 cell.CloseComponent();

@@ -115,7 +115,7 @@ public class SyncLedgerPage : ComponentBase
         }
 
         builder.OpenComponent<MudTable<LedgerSummaryDto>>(4);
-        builder.AddComponentParameter(5, "Items", (IEnumerable<LedgerSummaryDto>)_summary);
+        builder.AddComponentParameter(5, "Items", _summary);
         builder.AddComponentParameter(6, "Dense", true);
         builder.AddComponentParameter(7, "Hover", true);
         builder.AddComponentParameter(8, "OnRowClick",
@@ -165,7 +165,7 @@ public class SyncLedgerPage : ComponentBase
         builder.AddComponentParameter(1, "Row", true);
         builder.AddComponentParameter(2, "Spacing", 3);
         builder.AddComponentParameter(3, "Class", "mb-4");
-        builder.AddComponentParameter(4, "AlignItems", (AlignItems?)AlignItems.Center);
+        builder.AddComponentParameter(4, "AlignItems", AlignItems.Center);
         builder.AddComponentParameter(5, "ChildContent", (RenderFragment)(stack =>
         {
             stack.OpenComponent<MudButton>(0);
@@ -204,7 +204,7 @@ public class SyncLedgerPage : ComponentBase
         }
 
         builder.OpenComponent<MudTable<SyncLedgerEntryDto>>(1);
-        builder.AddComponentParameter(2, "Items", (IEnumerable<SyncLedgerEntryDto>)_entries);
+        builder.AddComponentParameter(2, "Items", _entries);
         builder.AddComponentParameter(3, "Dense", true);
         builder.AddComponentParameter(4, "Hover", true);
         builder.AddComponentParameter(5, "HeaderContent",
@@ -259,7 +259,7 @@ public class SyncLedgerPage : ComponentBase
             builder.AddComponentParameter(9, "Row", true);
             builder.AddComponentParameter(10, "Spacing", 2);
             builder.AddComponentParameter(11, "Class", "mt-3");
-            builder.AddComponentParameter(12, "Justify", (Justify?)Justify.Center);
+            builder.AddComponentParameter(12, "Justify", Justify.Center);
             builder.AddComponentParameter(13, "ChildContent", (RenderFragment)(stack =>
             {
                 stack.OpenComponent<MudButton>(0);
@@ -300,7 +300,7 @@ public class SyncLedgerPage : ComponentBase
     {
         builder.OpenComponent<MudStack>(0);
         builder.AddComponentParameter(1, "Row", true);
-        builder.AddComponentParameter(2, "AlignItems", (AlignItems?)AlignItems.Center);
+        builder.AddComponentParameter(2, "AlignItems", AlignItems.Center);
         builder.AddComponentParameter(3, "Spacing", 2);
         builder.AddComponentParameter(4, "Class", "mb-3");
         builder.AddComponentParameter(5, "ChildContent", (RenderFragment)(stack =>
@@ -328,7 +328,7 @@ public class SyncLedgerPage : ComponentBase
         builder.CloseComponent();
 
         builder.OpenComponent<MudTable<LedgerVersionDto>>(6);
-        builder.AddComponentParameter(7, "Items", (IEnumerable<LedgerVersionDto>)_versionHistory);
+        builder.AddComponentParameter(7, "Items", _versionHistory);
         builder.AddComponentParameter(8, "Dense", true);
         builder.AddComponentParameter(9, "Hover", true);
         builder.AddComponentParameter(10, "HeaderContent",
@@ -435,8 +435,8 @@ public class SyncLedgerPage : ComponentBase
     private static RenderFragment Chip(Color color, Size size, RenderFragment content) => builder =>
     {
         builder.OpenComponent<MudChip<string>>(0);
-        builder.AddComponentParameter(1, "Color", (Color?)color);
-        builder.AddComponentParameter(2, "Size", (Size?)size);
+        builder.AddComponentParameter(1, "Color", color);
+        builder.AddComponentParameter(2, "Size", size);
         builder.AddComponentParameter(3, "ChildContent", content);
         builder.CloseComponent();
     };

@@ -61,7 +61,7 @@ public class SyncProfilesPage : ComponentBase
         builder.AddComponentParameter(1, "Variant", Variant.Filled);
         builder.AddComponentParameter(2, "Color", Color.Primary);
         builder.AddComponentParameter(3, "StartIcon", Icons.Material.Filled.Add);
-        builder.AddComponentParameter(4, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(OpenCreateProfile)));
+        builder.AddComponentParameter(4, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OpenCreateProfile));
         builder.AddComponentParameter(5, "Disabled", _apps.Count < 2);
         builder.AddComponentParameter(6, "ChildContent", (RenderFragment)(b => b.AddContent(0, "New Profile")));
         builder.CloseComponent();
@@ -70,7 +70,7 @@ public class SyncProfilesPage : ComponentBase
         builder.AddComponentParameter(8, "Variant", Variant.Outlined);
         builder.AddComponentParameter(9, "Color", Color.Primary);
         builder.AddComponentParameter(10, "StartIcon", Icons.Material.Filled.Refresh);
-        builder.AddComponentParameter(11, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(LoadProfiles)));
+        builder.AddComponentParameter(11, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, LoadProfiles));
         builder.AddComponentParameter(12, "ChildContent", (RenderFragment)(b => b.AddContent(0, "Refresh")));
         builder.CloseComponent();
     }
@@ -152,7 +152,7 @@ public class SyncProfilesPage : ComponentBase
             b.AddComponentParameter(7, "Icon", Icons.Material.Filled.ToggleOn);
             b.AddComponentParameter(8, "Size", Size.Small);
             b.AddComponentParameter(9, "Color", profile.IsActive ? Color.Warning : Color.Success);
-            b.AddComponentParameter(10, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(() => ToggleActive(profile))));
+            b.AddComponentParameter(10, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ToggleActive(profile)));
             b.AddComponentParameter(11, "Tooltip", profile.IsActive ? "Deactivate" : "Activate");
             b.CloseComponent();
 
@@ -160,7 +160,7 @@ public class SyncProfilesPage : ComponentBase
             b.AddComponentParameter(13, "Icon", Icons.Material.Filled.Delete);
             b.AddComponentParameter(14, "Size", Size.Small);
             b.AddComponentParameter(15, "Color", Color.Error);
-            b.AddComponentParameter(16, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(() => DeleteProfile(profile))));
+            b.AddComponentParameter(16, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => DeleteProfile(profile)));
             b.AddComponentParameter(17, "Tooltip", "Delete");
             b.CloseComponent();
         });

@@ -139,7 +139,7 @@ public class SyncRunPage : ComponentBase
                     foreach (var profile in _profiles.Where(x => x.IsActive))
                     {
                         select.OpenComponent<MudSelectItem<int?>>(0);
-                        select.AddComponentParameter(1, "Value", (int?)profile.Id);
+                        select.AddComponentParameter(1, "Value", profile.Id);
                         select.AddComponentParameter(2, "ChildContent", (RenderFragment)(item =>
                         {
                             item.AddContent(0, profile.SourceAppName);
@@ -377,8 +377,8 @@ public class SyncRunPage : ComponentBase
     {
         builder.OpenRegion(sequence);
         builder.OpenComponent<MudChip<string>>(0);
-        builder.AddComponentParameter(1, "Color", (Color?)GetStatusColor(status));
-        builder.AddComponentParameter(2, "Size", (Size?)Size.Small);
+        builder.AddComponentParameter(1, "Color", GetStatusColor(status));
+        builder.AddComponentParameter(2, "Size", Size.Small);
         builder.AddComponentParameter(3, "ChildContent", (RenderFragment)(chip => chip.AddContent(0, status)));
         builder.CloseComponent();
         builder.CloseRegion();
