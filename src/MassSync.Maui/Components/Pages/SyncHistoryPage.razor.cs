@@ -171,19 +171,19 @@ public class SyncHistoryPage : ComponentBase
 
     private async Task ShowDetails(SyncJobDto job)
     {
-        var parameters = $"Status: {job.Status}\n" +
+        var message = $"Status: {job.Status}\n" +
                         $"Records Pushed: {job.RecordsPushed}\n" +
                         $"Records Pulled: {job.RecordsPulled}\n" +
                         $"Conflicts: {job.ConflictsDetected} ({job.ConflictsResolved} resolved)";
 
         if (!string.IsNullOrEmpty(job.ErrorMessage))
         {
-            parameters += $"\n\nError: {job.ErrorMessage}";
+            message += $"\n\nError: {job.ErrorMessage}";
         }
 
         await DialogService.ShowMessageBoxAsync(
             $"Sync Job #{job.Id}",
-            parameters,
+            message,
             "Close");
     }
 
