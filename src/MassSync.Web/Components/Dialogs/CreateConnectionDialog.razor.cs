@@ -163,7 +163,7 @@ public class CreateConnectionDialog : Microsoft.AspNetCore.Components.ComponentB
             var result = await ApiKeyService.GenerateConnectionAsync(_name, _appType);
             if (result.IsSuccess)
             {
-                _rawKey = result.Value!.Item2;
+                _rawKey = result.Value!.PlainKey;
                 _keyGenerated = true;
                 Snackbar.Add("Connection created.", Severity.Success);
             }
