@@ -250,8 +250,7 @@ namespace MassSync.Maui.Components.Layout
                 })));
                 __b.AddAttribute(108, "NotAuthorized", (RenderFragment<AuthenticationState>) (context => (__builder2 =>
                {
-                   string str = SessionStore.HasPendingSharedSession ? "/lock" : "/login";
-                   Navigation.NavigateTo(str);
+                   Navigation.NavigateTo(SessionStore.HasPendingSharedSession ? "/lock" : "/login");
                })));
                 __b.CloseComponent();
             }
