@@ -387,13 +387,13 @@ namespace MudBlazor
             {
                 switch (name)
                 {
-                    case var member1 when member1.Equals("false", options.ComparisonType):
+                    case var _ when name.Equals("false", options.ComparisonType):
                          result = Animation.False;
                          return true;
-                    case var member1 when member1.Equals("pulse", options.ComparisonType):
+                    case var _ when name.Equals("pulse", options.ComparisonType):
                          result = Animation.Pulse;
                          return true;
-                    case var member1 when member1.Equals("wave", options.ComparisonType):
+                    case var _ when name.Equals("wave", options.ComparisonType):
                          result = Animation.Wave;
                          return true;
                 }
@@ -401,16 +401,16 @@ namespace MudBlazor
 
             switch (name)
             {
-                 case var member1 when member1.Equals(nameof(Animation.False), options.ComparisonType):
+                 case var _ when name.Equals(nameof(Animation.False), options.ComparisonType):
                   result = Animation.False;
                   return true;
- case var member1 when member1.Equals(nameof(Animation.Pulse), options.ComparisonType):
+ case var _ when name.Equals(nameof(Animation.Pulse), options.ComparisonType):
                   result = Animation.Pulse;
                   return true;
- case var member1 when member1.Equals(nameof(Animation.Wave), options.ComparisonType):
+ case var _ when name.Equals(nameof(Animation.Wave), options.ComparisonType):
                   result = Animation.Wave;
                   return true;
-                case var value when options.EnableNumberParsing && int.TryParse(name, out var parsedValue): 
+                case var _ when options.EnableNumberParsing && int.TryParse(name, out var parsedValue): 
                     result = (Animation)parsedValue;
                     return true;
             }

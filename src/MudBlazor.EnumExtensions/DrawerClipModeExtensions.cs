@@ -275,8 +275,8 @@ public static class DrawerClipModeExtensions
             case not null when name.Equals("Always", options.ComparisonType):
                 value = DrawerClipMode.Always;
                 return true;
-            case not null when options.EnableNumberParsing && Int32.TryParse(name, out var __value):
-                value = ((DrawerClipMode)__value);
+            case not null when options.EnableNumberParsing && Int32.TryParse(name, out var number):
+                value = (DrawerClipMode)number;
                 return true;
             default:
                 value = default;
@@ -386,9 +386,9 @@ public static class DrawerClipModeExtensions
             result = DrawerClipMode.Always;
             return true;
         }
-        if (options.EnableNumberParsing && Int32.TryParse(name, out var __value))
+        if (options.EnableNumberParsing && Int32.TryParse(name, out var number))
         {
-            result = ((DrawerClipMode)__value);
+            result = (DrawerClipMode)number;
             return true;
         }
 

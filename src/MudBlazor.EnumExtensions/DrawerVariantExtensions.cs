@@ -443,8 +443,8 @@ public const int Length = 4;
                 case string when name.Equals("Mini", options.ComparisonType):
                     value = DrawerVariant.Mini;
                     return true;
-                case string n when options.EnableNumberParsing && int.TryParse(name, out int i):
-                    value = (DrawerVariant)i;
+                case string when options.EnableNumberParsing && int.TryParse(name, out int number):
+                    value = (DrawerVariant)number;
                     return true;
             }
             value = default;
@@ -593,9 +593,9 @@ public const int Length = 4;
                 result = DrawerVariant.Mini;
                 return true;
             }
-            if (options.EnableNumberParsing && int.TryParse(name, out int i))
+            if (options.EnableNumberParsing && int.TryParse(name, out int number))
             {
-                result = (DrawerVariant)i;
+                result = (DrawerVariant)number;
                 return true;
             }
             result = default;

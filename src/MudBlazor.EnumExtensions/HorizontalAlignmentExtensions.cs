@@ -384,9 +384,9 @@ public static class HorizontalAlignmentExtensions
                 return true;
             }
 
-            if (options.EnableNumberParsing && int.TryParse(name, out var result))
+            if (options.EnableNumberParsing && int.TryParse(name, out var number))
             {
-                value = (HorizontalAlignment)result;
+                value = (HorizontalAlignment)number;
                 return true;
             }
         }
@@ -527,9 +527,9 @@ public static class HorizontalAlignmentExtensions
             return true;
         }
 
-        if (options.EnableNumberParsing && int.TryParse(name, out var result2))
+        if (options.EnableNumberParsing && int.TryParse(name, out var number))
         {
-            result = (HorizontalAlignment)result2;
+            result = (HorizontalAlignment)number;
             return true;
         }
 

@@ -339,9 +339,9 @@ public static class InputSizingExtensions
                 value = InputSizing.Auto;
                 return true;
         }
-        if (options.EnableNumberParsing && global::System.Int32.TryParse(name,  out var result))
+        if (options.EnableNumberParsing && global::System.Int32.TryParse(name,  out var number))
         {
-            value = (global::MudBlazor.InputSizing)result;
+            value = (global::MudBlazor.InputSizing)number;
             return true;
         }
             value = InputSizing.Fixed;
@@ -495,9 +495,9 @@ public static class InputSizingExtensions
             }
         }
 
-        if (options.EnableNumberParsing && global::System.Int32.TryParse(name,  out var value))
+        if (options.EnableNumberParsing && global::System.Int32.TryParse(name,  out var number))
         {
-            result = (global::MudBlazor.InputSizing)value;
+            result = (global::MudBlazor.InputSizing)number;
             return true;
         }
 

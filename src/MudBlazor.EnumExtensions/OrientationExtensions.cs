@@ -170,7 +170,7 @@ public static class OrientationExtensions
     /// <exception cref="ArgumentNullException">The <paramref name="name"/> was <c>null</c>.</exception>
     /// <exception cref="ArgumentException">The <paramref name="name"/> could not be found.</exception>
     public static Orientation Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] string name)
-        => TryParse(name, out var str) ? str : ThrowValueNotFound(name);
+        => TryParse(name, out var value) ? value : ThrowValueNotFound(name);
 
     /// <summary>
     /// Parses the name as an instance of the enum, where the name is the C# name of the constant.
@@ -182,7 +182,7 @@ public static class OrientationExtensions
     /// <exception cref="ArgumentNullException">The name was <c>null</c>.</exception>
     /// <exception cref="ArgumentException">The name could not be found.</exception>
     public static Orientation Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] string name, bool ignoreCase)
-        => TryParse(name, out var str, new EnumParseOptions(ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) ? str : ThrowValueNotFound(name);
+        => TryParse(name, out var value, new EnumParseOptions(ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) ? value : ThrowValueNotFound(name);
 
     /// <summary>
     /// Parses the name as an instance of the enum, where the name is the C# name of the constant.
@@ -195,7 +195,7 @@ public static class OrientationExtensions
     /// <exception cref="ArgumentNullException">The name was <c>null</c>.</exception>
     /// <exception cref="ArgumentException">The name could not be found.</exception>
     public static Orientation Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] string name, bool ignoreCase, bool allowMatchingMetadataAttribute)
-        => TryParse(name, out var str, new EnumParseOptions(ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal, allowMatchingMetadataAttribute)) ? str : ThrowValueNotFound(name);
+        => TryParse(name, out var value, new EnumParseOptions(ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal, allowMatchingMetadataAttribute)) ? value : ThrowValueNotFound(name);
 
     /// <summary>
     /// Parses the name as an instance of the enum, where the name is the C# name of the constant.
@@ -208,7 +208,7 @@ public static class OrientationExtensions
     public static Orientation Parse(
         [global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] string name,
         EnumParseOptions options)
-        => TryParse(name, out var str, options) ? str : ThrowValueNotFound(name);
+        => TryParse(name, out var value, options) ? value : ThrowValueNotFound(name);
 
     [global::System.Diagnostics.CodeAnalysis.DoesNotReturn]
     private static Orientation ThrowValueNotFound(string name)
@@ -308,7 +308,7 @@ public static class OrientationExtensions
     /// <exception cref="ArgumentNullException">The <paramref name="name"/> was <c>null</c>.</exception>
     /// <exception cref="ArgumentException">The <paramref name="name"/> could not be found.</exception>
     public static Orientation Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] in ReadOnlySpan<char> name)
-        => TryParse(in name, out var str) ? str : ThrowValueNotFound(in name);
+        => TryParse(in name, out var value) ? value : ThrowValueNotFound(in name);
 
     /// <summary>
     /// Parses the name as an instance of the enum, where the name is the C# name of the constant.
@@ -320,7 +320,7 @@ public static class OrientationExtensions
     /// <exception cref="ArgumentNullException">The name was <c>null</c>.</exception>
     /// <exception cref="ArgumentException">The name could not be found.</exception>
     public static Orientation Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] in ReadOnlySpan<char> name, bool ignoreCase)
-        => TryParse(in name, out var str, new EnumParseOptions(ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) ? str : ThrowValueNotFound(in name);
+        => TryParse(in name, out var value, new EnumParseOptions(ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) ? value : ThrowValueNotFound(in name);
 
     /// <summary>
     /// Parses the name as an instance of the enum, where the name is the C# name of the constant.
@@ -333,7 +333,7 @@ public static class OrientationExtensions
     /// <exception cref="ArgumentNullException">The name was <c>null</c>.</exception>
     /// <exception cref="ArgumentException">The name could not be found.</exception>
     public static Orientation Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] in ReadOnlySpan<char> name, bool ignoreCase, bool allowMatchingMetadataAttribute)
-        => TryParse(in name, out var str, new EnumParseOptions(ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal, allowMatchingMetadataAttribute)) ? str : ThrowValueNotFound(in name);
+        => TryParse(in name, out var value, new EnumParseOptions(ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal, allowMatchingMetadataAttribute)) ? value : ThrowValueNotFound(in name);
 
     /// <summary>
     /// Parses the span as an instance of the enum, where the name is the C# name of the constant.
@@ -346,7 +346,7 @@ public static class OrientationExtensions
     public static Orientation Parse(
         [global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] in ReadOnlySpan<char> name,
         EnumParseOptions options)
-        => TryParse(in name, out var str, options) ? str : ThrowValueNotFound(in name);
+        => TryParse(in name, out var value, options) ? value : ThrowValueNotFound(in name);
 
     [global::System.Diagnostics.CodeAnalysis.DoesNotReturn]
     private static Orientation ThrowValueNotFound(in ReadOnlySpan<char> name)

@@ -306,17 +306,17 @@ public static class PickerVariantExtensions
         {
             switch (name)
             {
-                case var _n when _n is not null && _n.Equals("inline", options.ComparisonType): value = PickerVariant.Inline; return true;
-                case var _n when _n is not null && _n.Equals("dialog", options.ComparisonType): value = PickerVariant.Dialog; return true;
-                case var _n when _n is not null && _n.Equals("static", options.ComparisonType): value = PickerVariant.Static; return true;
+                case not null when name.Equals("inline", options.ComparisonType): value = PickerVariant.Inline; return true;
+                case not null when name.Equals("dialog", options.ComparisonType): value = PickerVariant.Dialog; return true;
+                case not null when name.Equals("static", options.ComparisonType): value = PickerVariant.Static; return true;
             }
         }
 
         switch (name)
         {
-            case var _n when _n is not null && _n.Equals(nameof(PickerVariant.Inline), options.ComparisonType): value = PickerVariant.Inline; return true;
-            case var _n when _n is not null && _n.Equals(nameof(PickerVariant.Dialog), options.ComparisonType): value = PickerVariant.Dialog; return true;
-            case var _n when _n is not null && _n.Equals(nameof(PickerVariant.Static), options.ComparisonType): value = PickerVariant.Static; return true;
+            case not null when name.Equals(nameof(PickerVariant.Inline), options.ComparisonType): value = PickerVariant.Inline; return true;
+            case not null when name.Equals(nameof(PickerVariant.Dialog), options.ComparisonType): value = PickerVariant.Dialog; return true;
+            case not null when name.Equals(nameof(PickerVariant.Static), options.ComparisonType): value = PickerVariant.Static; return true;
         }
 
         if (options.EnableNumberParsing
@@ -385,17 +385,17 @@ public static class PickerVariantExtensions
         {
             switch (name)
             {
-                case var _n when _n.Equals("inline", options.ComparisonType): result = PickerVariant.Inline; return true;
-                case var _n when _n.Equals("dialog", options.ComparisonType): result = PickerVariant.Dialog; return true;
-                case var _n when _n.Equals("static", options.ComparisonType): result = PickerVariant.Static; return true;
+                case var _ when name.Equals("inline", options.ComparisonType): result = PickerVariant.Inline; return true;
+                case var _ when name.Equals("dialog", options.ComparisonType): result = PickerVariant.Dialog; return true;
+                case var _ when name.Equals("static", options.ComparisonType): result = PickerVariant.Static; return true;
             }
         }
 
         switch (name)
         {
-            case var _n when _n.Equals(nameof(PickerVariant.Inline), options.ComparisonType): result = PickerVariant.Inline; return true;
-            case var _n when _n.Equals(nameof(PickerVariant.Dialog), options.ComparisonType): result = PickerVariant.Dialog; return true;
-            case var _n when _n.Equals(nameof(PickerVariant.Static), options.ComparisonType): result = PickerVariant.Static; return true;
+            case var _ when name.Equals(nameof(PickerVariant.Inline), options.ComparisonType): result = PickerVariant.Inline; return true;
+            case var _ when name.Equals(nameof(PickerVariant.Dialog), options.ComparisonType): result = PickerVariant.Dialog; return true;
+            case var _ when name.Equals(nameof(PickerVariant.Static), options.ComparisonType): result = PickerVariant.Static; return true;
         }
 
         if (options.EnableNumberParsing

@@ -500,8 +500,8 @@ namespace MudBlazor
                     value = Placement.Bottom;
                     return true;
                 case not null when options.EnableNumberParsing
-                     && int.TryParse(name, out var __num):
-                    value = (Placement)__num;
+                     && int.TryParse(name, out var number):
+                    value = (Placement)number;
                     return true;
             }
 
@@ -667,22 +667,22 @@ namespace MudBlazor
             {
                 switch (name)
                 {
-                    case var __name1 when __name1.Equals("left", options.ComparisonType):
+                    case var span when span.Equals("left", options.ComparisonType):
                         result = Placement.Left;
                         return true;
-                    case var __name1 when __name1.Equals("right", options.ComparisonType):
+                    case var span when span.Equals("right", options.ComparisonType):
                         result = Placement.Right;
                         return true;
-                    case var __name1 when __name1.Equals("end", options.ComparisonType):
+                    case var span when span.Equals("end", options.ComparisonType):
                         result = Placement.End;
                         return true;
-                    case var __name1 when __name1.Equals("start", options.ComparisonType):
+                    case var span when span.Equals("start", options.ComparisonType):
                         result = Placement.Start;
                         return true;
-                    case var __name1 when __name1.Equals("top", options.ComparisonType):
+                    case var span when span.Equals("top", options.ComparisonType):
                         result = Placement.Top;
                         return true;
-                    case var __name1 when __name1.Equals("bottom", options.ComparisonType):
+                    case var span when span.Equals("bottom", options.ComparisonType):
                         result = Placement.Bottom;
                         return true;
                 }
@@ -690,27 +690,27 @@ namespace MudBlazor
 
             switch (name)
             {
-                case var __name2 when __name2.Equals(nameof(Placement.Left), options.ComparisonType):
+                case var span when span.Equals(nameof(Placement.Left), options.ComparisonType):
                     result = Placement.Left;
                     return true;
-                case var __name2 when __name2.Equals(nameof(Placement.Right), options.ComparisonType):
+                case var span when span.Equals(nameof(Placement.Right), options.ComparisonType):
                     result = Placement.Right;
                     return true;
-                case var __name2 when __name2.Equals(nameof(Placement.End), options.ComparisonType):
+                case var span when span.Equals(nameof(Placement.End), options.ComparisonType):
                     result = Placement.End;
                     return true;
-                case var __name2 when __name2.Equals(nameof(Placement.Start), options.ComparisonType):
+                case var span when span.Equals(nameof(Placement.Start), options.ComparisonType):
                     result = Placement.Start;
                     return true;
-                case var __name2 when __name2.Equals(nameof(Placement.Top), options.ComparisonType):
+                case var span when span.Equals(nameof(Placement.Top), options.ComparisonType):
                     result = Placement.Top;
                     return true;
-                case var __name2 when __name2.Equals(nameof(Placement.Bottom), options.ComparisonType):
+                case var span when span.Equals(nameof(Placement.Bottom), options.ComparisonType):
                     result = Placement.Bottom;
                     return true;
-                case var __name2 when options.EnableNumberParsing
-                     && int.TryParse(name, out var __num):
-                    result = (Placement)__num;
+                case var span when options.EnableNumberParsing
+                     && int.TryParse(name, out var number):
+                    result = (Placement)number;
                     return true;
             }
 

@@ -364,12 +364,12 @@ if (options.AllowMatchingMetadataAttribute)
                 return true;
 
             default:
-                if (!options.EnableNumberParsing || !int.TryParse(name, out var @int))
+                if (!options.EnableNumberParsing || !int.TryParse(name, out var number))
                 {
                     value = ResizeMode.None;
                     return false;
                 }
-                value = (ResizeMode)@int;
+                value = (ResizeMode)number;
                 return true;
         }
     }
@@ -484,12 +484,12 @@ if (options.AllowMatchingMetadataAttribute)
                 result = ResizeMode.Container;
                 return true;
             default:
-                if (!options.EnableNumberParsing || !int.TryParse(name, out var @int))
+                if (!options.EnableNumberParsing || !int.TryParse(name, out var number))
                 {
                     result = ResizeMode.None;
                     return false;
                 }
-                result = (ResizeMode)@int;
+                result = (ResizeMode)number;
                 return true;
         }
     }

@@ -395,8 +395,8 @@ namespace MudBlazor
                 case { } s when s.Equals(nameof(SelectionMode.ToggleSelection), options.ComparisonType):
                     value = SelectionMode.ToggleSelection;
                     return true;
-                case { } s when options.EnableNumberParsing && int.TryParse(name, out var result):
-                    value = (SelectionMode)result;
+                case { } s when options.EnableNumberParsing && int.TryParse(name, out var number):
+                    value = (SelectionMode)number;
                     return true;
             }
 
@@ -557,13 +557,13 @@ namespace MudBlazor
             {
                 switch (name)
                 {
-                    case { } r when r.Equals("single-selection".AsSpan(), options.ComparisonType):
+                    case { } span when span.Equals("single-selection".AsSpan(), options.ComparisonType):
                         result = SelectionMode.SingleSelection;
                         return true;
-                    case { } r when r.Equals("multi-selection".AsSpan(), options.ComparisonType):
+                    case { } span when span.Equals("multi-selection".AsSpan(), options.ComparisonType):
                         result = SelectionMode.MultiSelection;
                         return true;
-                    case { } r when r.Equals("toggle-selection".AsSpan(), options.ComparisonType):
+                    case { } span when span.Equals("toggle-selection".AsSpan(), options.ComparisonType):
                         result = SelectionMode.ToggleSelection;
                         return true;
                 }
@@ -571,17 +571,17 @@ namespace MudBlazor
 
             switch (name)
             {
-                case { } n when n.Equals(nameof(SelectionMode.SingleSelection).AsSpan(), options.ComparisonType):
+                case { } span when span.Equals(nameof(SelectionMode.SingleSelection).AsSpan(), options.ComparisonType):
                     result = SelectionMode.SingleSelection;
                     return true;
-                case { } n when n.Equals(nameof(SelectionMode.MultiSelection).AsSpan(), options.ComparisonType):
+                case { } span when span.Equals(nameof(SelectionMode.MultiSelection).AsSpan(), options.ComparisonType):
                     result = SelectionMode.MultiSelection;
                     return true;
-                case { } n when n.Equals(nameof(SelectionMode.ToggleSelection).AsSpan(), options.ComparisonType):
+                case { } span when span.Equals(nameof(SelectionMode.ToggleSelection).AsSpan(), options.ComparisonType):
                     result = SelectionMode.ToggleSelection;
                     return true;
-                case { } n when options.EnableNumberParsing && int.TryParse(name, out var val):
-                    result = (SelectionMode)val;
+                case { } span when options.EnableNumberParsing && int.TryParse(name, out var number):
+                    result = (SelectionMode)number;
                     return true;
             }
 

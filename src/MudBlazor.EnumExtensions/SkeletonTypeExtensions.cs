@@ -344,9 +344,9 @@ namespace MudBlazor
                     value = SkeletonType.Rectangle;
                     return true;
                 case { } when options.EnableNumberParsing:
-                    if (int.TryParse(name, out var __value))
+                    if (int.TryParse(name, out var number))
                     {
-                        value = (SkeletonType)__value;
+                        value = (SkeletonType)number;
                         return true;
                     }
                     break;
@@ -492,9 +492,9 @@ namespace MudBlazor
                 result = SkeletonType.Rectangle;
                 return true;
             }
-            if (options.EnableNumberParsing && int.TryParse(name, out var __value))
+            if (options.EnableNumberParsing && int.TryParse(name, out var number))
             {
-                result = (SkeletonType)__value;
+                result = (SkeletonType)number;
                 return true;
             }
             result = default;

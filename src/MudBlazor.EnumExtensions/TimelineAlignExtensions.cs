@@ -494,9 +494,9 @@ public static partial class TimelineAlignExtensions
             result = global::MudBlazor.TimelineAlign.End;
             return true;
         }
-        if (options.EnableNumberParsing && int.TryParse(name, out int value))
+        if (options.EnableNumberParsing && int.TryParse(name, out int number))
         {
-            result = (global::MudBlazor.TimelineAlign)value;
+            result = (global::MudBlazor.TimelineAlign)number;
             return true;
         }
         result = default;

@@ -384,8 +384,8 @@ public static class VariantExtensions
             case var _ when name?.Equals("Outlined", options.ComparisonType) is true:
                 value = Variant.Outlined;
                 return true;
-            case var _ when options.EnableNumberParsing && int.TryParse(name, out var __int_return):
-                value = (Variant)__int_return;
+            case var _ when options.EnableNumberParsing && int.TryParse(name, out var number):
+                value = (Variant)number;
                 return true;
         }
         value = Variant.Text;
@@ -543,8 +543,8 @@ public static class VariantExtensions
             case var _ when name.Equals("Outlined".AsSpan(), options.ComparisonType):
                 result = Variant.Outlined;
                 return true;
-            case var _ when options.EnableNumberParsing && int.TryParse(name, out var __int_return):
-                result = (Variant)__int_return;
+            case var _ when options.EnableNumberParsing && int.TryParse(name, out var number):
+                result = (Variant)number;
                 return true;
         }
 
