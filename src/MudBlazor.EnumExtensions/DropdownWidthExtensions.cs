@@ -473,36 +473,34 @@ namespace MudBlazor {
         {
             if (options.AllowMatchingMetadataAttribute)
             {
-                var span = name;
-                if (global::System.MemoryExtensions.Equals(span, global::System.MemoryExtensions.AsSpan("relative"), options.ComparisonType))
+                if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("relative"), options.ComparisonType))
                 {
                     result = MudBlazor.DropdownWidth.Relative;
                     return true;
                 }
-                if (global::System.MemoryExtensions.Equals(span, global::System.MemoryExtensions.AsSpan("adaptive"), options.ComparisonType))
+                if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("adaptive"), options.ComparisonType))
                 {
                     result = MudBlazor.DropdownWidth.Adaptive;
                     return true;
                 }
-                if (global::System.MemoryExtensions.Equals(span, global::System.MemoryExtensions.AsSpan("ignore"), options.ComparisonType))
+                if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("ignore"), options.ComparisonType))
                 {
                     result = MudBlazor.DropdownWidth.Ignore;
                     return true;
                 }
             }
 
-            var span2 = name;
-            if (global::System.MemoryExtensions.Equals(span2, global::System.MemoryExtensions.AsSpan(nameof(MudBlazor.DropdownWidth.Relative)), options.ComparisonType))
+            if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan(nameof(MudBlazor.DropdownWidth.Relative)), options.ComparisonType))
             {
                 result = MudBlazor.DropdownWidth.Relative;
                 return true;
             }
-            if (global::System.MemoryExtensions.Equals(span2, global::System.MemoryExtensions.AsSpan(nameof(MudBlazor.DropdownWidth.Adaptive)), options.ComparisonType))
+            if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan(nameof(MudBlazor.DropdownWidth.Adaptive)), options.ComparisonType))
             {
                 result = MudBlazor.DropdownWidth.Adaptive;
                 return true;
             }
-            if (global::System.MemoryExtensions.Equals(span2, global::System.MemoryExtensions.AsSpan(nameof(MudBlazor.DropdownWidth.Ignore)), options.ComparisonType))
+            if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan(nameof(MudBlazor.DropdownWidth.Ignore)), options.ComparisonType))
             {
                 result = MudBlazor.DropdownWidth.Ignore;
                 return true;

@@ -437,35 +437,33 @@ public static class EdgeExtensions
         // NOTE: Please keep changes here in sync with the string overload above.
         if (options.AllowMatchingMetadataAttribute)
         {
-            var span = name;
-            if (global::System.MemoryExtensions.Equals(span, global::System.MemoryExtensions.AsSpan("false"), options.ComparisonType))
+            if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("false"), options.ComparisonType))
             {
                 result = Edge.False;
                 return true;
             }
-            if (global::System.MemoryExtensions.Equals(span, global::System.MemoryExtensions.AsSpan("start"), options.ComparisonType))
+            if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("start"), options.ComparisonType))
             {
                 result = Edge.Start;
                 return true;
             }
-            if (global::System.MemoryExtensions.Equals(span, global::System.MemoryExtensions.AsSpan("end"), options.ComparisonType))
+            if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("end"), options.ComparisonType))
             {
                 result = Edge.End;
                 return true;
             }
         }
-        var span2 = name;
-        if (global::System.MemoryExtensions.Equals(span2, global::System.MemoryExtensions.AsSpan("False"), options.ComparisonType))
+        if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("False"), options.ComparisonType))
         {
             result = Edge.False;
             return true;
         }
-        if (global::System.MemoryExtensions.Equals(span2, global::System.MemoryExtensions.AsSpan("Start"), options.ComparisonType))
+        if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("Start"), options.ComparisonType))
         {
             result = Edge.Start;
             return true;
         }
-        if (global::System.MemoryExtensions.Equals(span2, global::System.MemoryExtensions.AsSpan("End"), options.ComparisonType))
+        if (global::System.MemoryExtensions.Equals(name, global::System.MemoryExtensions.AsSpan("End"), options.ComparisonType))
         {
             result = Edge.End;
             return true;

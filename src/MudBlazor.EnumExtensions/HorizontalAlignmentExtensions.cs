@@ -319,32 +319,31 @@ public static class HorizontalAlignmentExtensions
     {
         if (options.AllowMatchingMetadataAttribute && name != null)
         {
-            string text = name;
-            if (text.Equals("center", options.ComparisonType))
+            if (name.Equals("center", options.ComparisonType))
             {
                 value = HorizontalAlignment.Center;
                 return true;
             }
 
-            if (text.Equals("left", options.ComparisonType))
+            if (name.Equals("left", options.ComparisonType))
             {
                 value = HorizontalAlignment.Left;
                 return true;
             }
 
-            if (text.Equals("right", options.ComparisonType))
+            if (name.Equals("right", options.ComparisonType))
             {
                 value = HorizontalAlignment.Right;
                 return true;
             }
 
-            if (text.Equals("start", options.ComparisonType))
+            if (name.Equals("start", options.ComparisonType))
             {
                 value = HorizontalAlignment.Start;
                 return true;
             }
 
-            if (text.Equals("end", options.ComparisonType))
+            if (name.Equals("end", options.ComparisonType))
             {
                 value = HorizontalAlignment.End;
                 return true;
@@ -353,32 +352,31 @@ public static class HorizontalAlignmentExtensions
 
         if (name != null)
         {
-            string text2 = name;
-            if (text2.Equals("Center", options.ComparisonType))
+            if (name.Equals("Center", options.ComparisonType))
             {
                 value = HorizontalAlignment.Center;
                 return true;
             }
 
-            if (text2.Equals("Left", options.ComparisonType))
+            if (name.Equals("Left", options.ComparisonType))
             {
                 value = HorizontalAlignment.Left;
                 return true;
             }
 
-            if (text2.Equals("Right", options.ComparisonType))
+            if (name.Equals("Right", options.ComparisonType))
             {
                 value = HorizontalAlignment.Right;
                 return true;
             }
 
-            if (text2.Equals("Start", options.ComparisonType))
+            if (name.Equals("Start", options.ComparisonType))
             {
                 value = HorizontalAlignment.Start;
                 return true;
             }
 
-            if (text2.Equals("End", options.ComparisonType))
+            if (name.Equals("End", options.ComparisonType))
             {
                 value = HorizontalAlignment.End;
                 return true;
@@ -464,64 +462,62 @@ public static class HorizontalAlignmentExtensions
     {
         if (options.AllowMatchingMetadataAttribute)
         {
-            ReadOnlySpan<char> span = name;
-            if (span.Equals("center".AsSpan(), options.ComparisonType))
+            if (name.Equals("center".AsSpan(), options.ComparisonType))
             {
                 result = HorizontalAlignment.Center;
                 return true;
             }
 
-            if (span.Equals("left".AsSpan(), options.ComparisonType))
+            if (name.Equals("left".AsSpan(), options.ComparisonType))
             {
                 result = HorizontalAlignment.Left;
                 return true;
             }
 
-            if (span.Equals("right".AsSpan(), options.ComparisonType))
+            if (name.Equals("right".AsSpan(), options.ComparisonType))
             {
                 result = HorizontalAlignment.Right;
                 return true;
             }
 
-            if (span.Equals("start".AsSpan(), options.ComparisonType))
+            if (name.Equals("start".AsSpan(), options.ComparisonType))
             {
                 result = HorizontalAlignment.Start;
                 return true;
             }
 
-            if (span.Equals("end".AsSpan(), options.ComparisonType))
+            if (name.Equals("end".AsSpan(), options.ComparisonType))
             {
                 result = HorizontalAlignment.End;
                 return true;
             }
         }
 
-        ReadOnlySpan<char> span2 = name;
-        if (span2.Equals("Center".AsSpan(), options.ComparisonType))
+        if (name.Equals("Center".AsSpan(), options.ComparisonType))
         {
             result = HorizontalAlignment.Center;
             return true;
         }
 
-        if (span2.Equals("Left".AsSpan(), options.ComparisonType))
+        if (name.Equals("Left".AsSpan(), options.ComparisonType))
         {
             result = HorizontalAlignment.Left;
             return true;
         }
 
-        if (span2.Equals("Right".AsSpan(), options.ComparisonType))
+        if (name.Equals("Right".AsSpan(), options.ComparisonType))
         {
             result = HorizontalAlignment.Right;
             return true;
         }
 
-        if (span2.Equals("Start".AsSpan(), options.ComparisonType))
+        if (name.Equals("Start".AsSpan(), options.ComparisonType))
         {
             result = HorizontalAlignment.Start;
             return true;
         }
 
-        if (span2.Equals("End".AsSpan(), options.ComparisonType))
+        if (name.Equals("End".AsSpan(), options.ComparisonType))
         {
             result = HorizontalAlignment.End;
             return true;

@@ -165,11 +165,9 @@ public static class OverflowBehaviorExtensions
     /// <param name="name">The name to check</param>
     public static bool IsDefined(in ReadOnlySpan<char> name)
     {
-        var n = name;
-
-        if (n.Equals("FlipNever".AsSpan(), StringComparison.Ordinal)) return true;
-        if (n.Equals("FlipOnOpen".AsSpan(), StringComparison.Ordinal)) return true;
-        if (n.Equals("FlipAlways".AsSpan(), StringComparison.Ordinal)) return true;
+        if (name.Equals("FlipNever".AsSpan(), StringComparison.Ordinal)) return true;
+        if (name.Equals("FlipOnOpen".AsSpan(), StringComparison.Ordinal)) return true;
+        if (name.Equals("FlipAlways".AsSpan(), StringComparison.Ordinal)) return true;
         return false;
     }
 
@@ -189,11 +187,9 @@ public static class OverflowBehaviorExtensions
 
     static bool IsMetadataNameDefined(in ReadOnlySpan<char> name)
     {
-        var n = name;
-
-        if (n.Equals("flip-never".AsSpan(), StringComparison.Ordinal)) return true;
-        if (n.Equals("flip-onopen".AsSpan(), StringComparison.Ordinal)) return true;
-        if (n.Equals("flip-always".AsSpan(), StringComparison.Ordinal)) return true;
+        if (name.Equals("flip-never".AsSpan(), StringComparison.Ordinal)) return true;
+        if (name.Equals("flip-onopen".AsSpan(), StringComparison.Ordinal)) return true;
+        if (name.Equals("flip-always".AsSpan(), StringComparison.Ordinal)) return true;
 
         return IsDefined(in name);
     }
@@ -432,31 +428,29 @@ public static class OverflowBehaviorExtensions
     {
         if (options.AllowMatchingMetadataAttribute)
         {
-            var n = name;
-            if (n.Equals("flip-never".AsSpan(), options.ComparisonType)) {
+            if (name.Equals("flip-never".AsSpan(), options.ComparisonType)) {
                 result = global::MudBlazor.OverflowBehavior.FlipNever;
                 return true;
             }
-            if (n.Equals("flip-onopen".AsSpan(), options.ComparisonType)) {
+            if (name.Equals("flip-onopen".AsSpan(), options.ComparisonType)) {
                 result = global::MudBlazor.OverflowBehavior.FlipOnOpen;
                 return true;
             }
-            if (n.Equals("flip-always".AsSpan(), options.ComparisonType)) {
+            if (name.Equals("flip-always".AsSpan(), options.ComparisonType)) {
                 result = global::MudBlazor.OverflowBehavior.FlipAlways;
                 return true;
             }
         }
 
-        var name_span = name;
-        if (name_span.Equals("FlipNever".AsSpan(), options.ComparisonType)) {
+        if (name.Equals("FlipNever".AsSpan(), options.ComparisonType)) {
             result = global::MudBlazor.OverflowBehavior.FlipNever;
             return true;
         }
-        if (name_span.Equals("FlipOnOpen".AsSpan(), options.ComparisonType)) {
+        if (name.Equals("FlipOnOpen".AsSpan(), options.ComparisonType)) {
             result = global::MudBlazor.OverflowBehavior.FlipOnOpen;
             return true;
         }
-        if (name_span.Equals("FlipAlways".AsSpan(), options.ComparisonType)) {
+        if (name.Equals("FlipAlways".AsSpan(), options.ComparisonType)) {
             result = global::MudBlazor.OverflowBehavior.FlipAlways;
             return true;
         }

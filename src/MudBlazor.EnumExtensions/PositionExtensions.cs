@@ -622,44 +622,43 @@ namespace MudBlazor
                     }
                 }
     
-                var span2 = name;
-                if (span2.Equals("Bottom".AsSpan(), options.ComparisonType))
+                if (name.Equals("Bottom".AsSpan(), options.ComparisonType))
                 {
                     result = Position.Bottom;
                     return true;
                 }
                 
-                if (span2.Equals("Center".AsSpan(), options.ComparisonType))
+                if (name.Equals("Center".AsSpan(), options.ComparisonType))
                 {
                     result = Position.Center;
                     return true;
                 }
                 
-                if (span2.Equals("Top".AsSpan(), options.ComparisonType))
+                if (name.Equals("Top".AsSpan(), options.ComparisonType))
                 {
                     result = Position.Top;
                     return true;
                 }
                 
-                if (span2.Equals("Left".AsSpan(), options.ComparisonType))
+                if (name.Equals("Left".AsSpan(), options.ComparisonType))
                 {
                     result = Position.Left;
                     return true;
                 }
                 
-                if (span2.Equals("Right".AsSpan(), options.ComparisonType))
+                if (name.Equals("Right".AsSpan(), options.ComparisonType))
                 {
                     result = Position.Right;
                     return true;
                 }
                 
-                if (span2.Equals("Start".AsSpan(), options.ComparisonType))
+                if (name.Equals("Start".AsSpan(), options.ComparisonType))
                 {
                     result = Position.Start;
                     return true;
                 }
                 
-                if (span2.Equals("End".AsSpan(), options.ComparisonType))
+                if (name.Equals("End".AsSpan(), options.ComparisonType))
                 {
                     result = Position.End;
                     return true;

@@ -478,18 +478,17 @@ public static partial class TimelineAlignExtensions
                 return true;
             }
         }
-        var otherSpan = name;
-        if (otherSpan.Equals(nameof(global::MudBlazor.TimelineAlign.Default).AsSpan(), options.ComparisonType))
+        if (name.Equals(nameof(global::MudBlazor.TimelineAlign.Default).AsSpan(), options.ComparisonType))
         {
             result = global::MudBlazor.TimelineAlign.Default;
             return true;
         }
-        if (otherSpan.Equals(nameof(global::MudBlazor.TimelineAlign.Start).AsSpan(), options.ComparisonType))
+        if (name.Equals(nameof(global::MudBlazor.TimelineAlign.Start).AsSpan(), options.ComparisonType))
         {
             result = global::MudBlazor.TimelineAlign.Start;
             return true;
         }
-        if (otherSpan.Equals(nameof(global::MudBlazor.TimelineAlign.End).AsSpan(), options.ComparisonType))
+        if (name.Equals(nameof(global::MudBlazor.TimelineAlign.End).AsSpan(), options.ComparisonType))
         {
             result = global::MudBlazor.TimelineAlign.End;
             return true;
