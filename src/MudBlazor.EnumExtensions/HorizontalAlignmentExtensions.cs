@@ -580,7 +580,7 @@ public static class HorizontalAlignmentExtensions
         }
 
         /// <summary>Whether to ignore case. Providing a non-OrdinalIgnoreCase option affects the performance.</summary>
-        public StringComparison ComparisonType => _comparisonType ?? StringComparison.Ordinal;
+        public StringComparison ComparisonType => _comparisonType ?? DefaultComparisonType;
 
         /// <summary>Whether to allow matching for <see cref="T:System.Runtime.Serialization.EnumMemberAttribute" />.</summary>
         public bool AllowMatchingMetadataAttribute { get; }
