@@ -227,7 +227,7 @@ namespace MudBlazor
 #if HAVE_AGGRESSIVE_INLINING
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
 #endif
-			static bool Local(scoped global::System.ReadOnlySpan<char> name)
+			static bool IsDefinedCore(scoped global::System.ReadOnlySpan<char> name)
 			{
 				return
 					name switch
@@ -245,7 +245,7 @@ namespace MudBlazor
 					;
 			}
 
-			return Local(name);
+			return IsDefinedCore(name);
 		}
 
 		public static bool IsDefined(scoped in global::System.ReadOnlySpan<char> name, bool allowMatchingMetadataAttribute)
@@ -264,7 +264,7 @@ namespace MudBlazor
 #if HAVE_AGGRESSIVE_INLINING
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
 #endif
-			static bool Local(scoped global::System.ReadOnlySpan<char> name)
+			static bool IsMetadataNameDefinedCore(scoped global::System.ReadOnlySpan<char> name)
 			{
 				return
 					name switch
@@ -282,29 +282,27 @@ namespace MudBlazor
 					;
 			}
 
-			return Local(name);
+			return IsMetadataNameDefinedCore(name);
 		}
 
 		public static global::MudBlazor.InputMode Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] string? name)
 		{
-			return !TryParse(name, out var __value) ? ThrowValueNotFound(name) : __value;
+			return !TryParse(name, out var value) ? ThrowValueNotFound(name) : value;
 		}
 
 		public static global::MudBlazor.InputMode Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] string? name, bool ignoreCase)
 		{
-			var options = new global::MudBlazor.InputModeExtensions.EnumParseOptions(ignoreCase ? global::System.StringComparison.OrdinalIgnoreCase : global::System.StringComparison.Ordinal, allowMatchingMetadataAttribute: false, enableNumberParsing: true);
-			return !TryParse(name, out var __value, options) ? ThrowValueNotFound(name) : __value;
+			return !TryParse(name, out var value, new global::MudBlazor.InputModeExtensions.EnumParseOptions(ignoreCase ? global::System.StringComparison.OrdinalIgnoreCase : global::System.StringComparison.Ordinal, allowMatchingMetadataAttribute: false, enableNumberParsing: true)) ? ThrowValueNotFound(name) : value;
 		}
 
 		public static global::MudBlazor.InputMode Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] string? name, bool ignoreCase, bool allowMatchingMetadataAttribute)
 		{
-			var options = new global::MudBlazor.InputModeExtensions.EnumParseOptions(ignoreCase ? global::System.StringComparison.OrdinalIgnoreCase : global::System.StringComparison.Ordinal, allowMatchingMetadataAttribute, enableNumberParsing: true);
-			return !TryParse(name, out var __value, options) ? ThrowValueNotFound(name) : __value;
+			return !TryParse(name, out var value, new global::MudBlazor.InputModeExtensions.EnumParseOptions(ignoreCase ? global::System.StringComparison.OrdinalIgnoreCase : global::System.StringComparison.Ordinal, allowMatchingMetadataAttribute, enableNumberParsing: true)) ? ThrowValueNotFound(name) : value;
 		}
 
 		public static global::MudBlazor.InputMode Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] string? name, global::MudBlazor.InputModeExtensions.EnumParseOptions options)
 		{
-			return !TryParse(name, out var __value, options) ? ThrowValueNotFound(name) : __value;
+			return !TryParse(name, out var value, options) ? ThrowValueNotFound(name) : value;
 		}
 
 		[global::System.Diagnostics.CodeAnalysis.DoesNotReturn]
@@ -426,24 +424,22 @@ namespace MudBlazor
 
 		public static global::MudBlazor.InputMode Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] scoped in global::System.ReadOnlySpan<char> name)
 		{
-			return !TryParse(name, out var __value) ? ThrowValueNotFound(name) : __value;
+			return !TryParse(name, out var value) ? ThrowValueNotFound(name) : value;
 		}
 
 		public static global::MudBlazor.InputMode Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] scoped in global::System.ReadOnlySpan<char> name, bool ignoreCase)
 		{
-			var options = new global::MudBlazor.InputModeExtensions.EnumParseOptions(ignoreCase ? global::System.StringComparison.OrdinalIgnoreCase : global::System.StringComparison.Ordinal, allowMatchingMetadataAttribute: false, enableNumberParsing: true);
-			return !TryParse(name, out var __value, options) ? ThrowValueNotFound(name) : __value;
+			return !TryParse(name, out var value, new global::MudBlazor.InputModeExtensions.EnumParseOptions(ignoreCase ? global::System.StringComparison.OrdinalIgnoreCase : global::System.StringComparison.Ordinal, allowMatchingMetadataAttribute: false, enableNumberParsing: true)) ? ThrowValueNotFound(name) : value;
 		}
 
 		public static global::MudBlazor.InputMode Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] scoped in global::System.ReadOnlySpan<char> name, bool ignoreCase, bool allowMatchingMetadataAttribute)
 		{
-			var options = new global::MudBlazor.InputModeExtensions.EnumParseOptions(ignoreCase ? global::System.StringComparison.OrdinalIgnoreCase : global::System.StringComparison.Ordinal, allowMatchingMetadataAttribute, enableNumberParsing: true);
-			return !TryParse(name, out var __value, options) ? ThrowValueNotFound(name) : __value;
+			return !TryParse(name, out var value, new global::MudBlazor.InputModeExtensions.EnumParseOptions(ignoreCase ? global::System.StringComparison.OrdinalIgnoreCase : global::System.StringComparison.Ordinal, allowMatchingMetadataAttribute, enableNumberParsing: true)) ? ThrowValueNotFound(name) : value;
 		}
 
 		public static global::MudBlazor.InputMode Parse([global::System.Diagnostics.CodeAnalysis.NotNullWhen(true)] scoped in global::System.ReadOnlySpan<char> name, global::MudBlazor.InputModeExtensions.EnumParseOptions options)
 		{
-			return !TryParse(name, out var __value, options) ? ThrowValueNotFound(name) : __value;
+			return !TryParse(name, out var value, options) ? ThrowValueNotFound(name) : value;
 		}
 
 		[global::System.Diagnostics.CodeAnalysis.DoesNotReturn]
@@ -469,7 +465,7 @@ namespace MudBlazor
 #if HAVE_AGGRESSIVE_INLINING
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
 #endif
-			static bool Local(scoped global::System.ReadOnlySpan<char> name, global::MudBlazor.InputModeExtensions.EnumParseOptions options, out global::MudBlazor.InputMode result)
+			static bool TryParseCore(scoped global::System.ReadOnlySpan<char> name, global::MudBlazor.InputModeExtensions.EnumParseOptions options, out global::MudBlazor.InputMode result)
 			{
 				if (options.AllowMatchingMetadataAttribute)
 				{
@@ -565,7 +561,7 @@ namespace MudBlazor
 				return false;
 			}
 
-			return Local(name, options, out result);
+			return TryParseCore(name, options, out result);
 		}
 
 		public static global::MudBlazor.InputMode[] GetValues()
