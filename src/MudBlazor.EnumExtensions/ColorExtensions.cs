@@ -15,20 +15,20 @@ namespace MudBlazor
         public const int Length = 12;
         public static string ToStringFast(this MudBlazor.Color value)
         {
-            return AsUnderlyingType(value) switch
+            return value switch
             {
-                0 /* Default */ => nameof(MudBlazor.Color.Default),
-                1 /* Primary */ => nameof(MudBlazor.Color.Primary),
-                2 /* Secondary */ => nameof(MudBlazor.Color.Secondary),
-                3 /* Tertiary */ => nameof(MudBlazor.Color.Tertiary),
-                4 /* Info */ => nameof(MudBlazor.Color.Info),
-                5 /* Success */ => nameof(MudBlazor.Color.Success),
-                6 /* Warning */ => nameof(MudBlazor.Color.Warning),
-                7 /* Error */ => nameof(MudBlazor.Color.Error),
-                8 /* Dark */ => nameof(MudBlazor.Color.Dark),
-                9 /* Transparent */ => nameof(MudBlazor.Color.Transparent),
-                10 /* Inherit */ => nameof(MudBlazor.Color.Inherit),
-                11 /* Surface */ => nameof(MudBlazor.Color.Surface),
+                MudBlazor.Color.Default => nameof(MudBlazor.Color.Default),
+                MudBlazor.Color.Primary => nameof(MudBlazor.Color.Primary),
+                MudBlazor.Color.Secondary => nameof(MudBlazor.Color.Secondary),
+                MudBlazor.Color.Tertiary => nameof(MudBlazor.Color.Tertiary),
+                MudBlazor.Color.Info => nameof(MudBlazor.Color.Info),
+                MudBlazor.Color.Success => nameof(MudBlazor.Color.Success),
+                MudBlazor.Color.Warning => nameof(MudBlazor.Color.Warning),
+                MudBlazor.Color.Error => nameof(MudBlazor.Color.Error),
+                MudBlazor.Color.Dark => nameof(MudBlazor.Color.Dark),
+                MudBlazor.Color.Transparent => nameof(MudBlazor.Color.Transparent),
+                MudBlazor.Color.Inherit => nameof(MudBlazor.Color.Inherit),
+                MudBlazor.Color.Surface => nameof(MudBlazor.Color.Surface),
                 _ => AsUnderlyingType(value).ToString(global::System.Globalization.CultureInfo.InvariantCulture)
             };
         }
@@ -46,39 +46,39 @@ namespace MudBlazor
         }
         private static string ToStringFastLowerInvariant(this MudBlazor.Color value)
         {
-            return AsUnderlyingType(value) switch
+            return value switch
             {
-                0 /* Default */ => "default",
-                1 /* Primary */ => "primary",
-                2 /* Secondary */ => "secondary",
-                3 /* Tertiary */ => "tertiary",
-                4 /* Info */ => "info",
-                5 /* Success */ => "success",
-                6 /* Warning */ => "warning",
-                7 /* Error */ => "error",
-                8 /* Dark */ => "dark",
-                9 /* Transparent */ => "transparent",
-                10 /* Inherit */ => "inherit",
-                11 /* Surface */ => "surface",
+                MudBlazor.Color.Default => "default",
+                MudBlazor.Color.Primary => "primary",
+                MudBlazor.Color.Secondary => "secondary",
+                MudBlazor.Color.Tertiary => "tertiary",
+                MudBlazor.Color.Info => "info",
+                MudBlazor.Color.Success => "success",
+                MudBlazor.Color.Warning => "warning",
+                MudBlazor.Color.Error => "error",
+                MudBlazor.Color.Dark => "dark",
+                MudBlazor.Color.Transparent => "transparent",
+                MudBlazor.Color.Inherit => "inherit",
+                MudBlazor.Color.Surface => "surface",
                 _ => AsUnderlyingType(value).ToString(global::System.Globalization.CultureInfo.InvariantCulture)
             };
         }
         private static string ToStringFastUpperInvariant(this MudBlazor.Color value)
         {
-            return AsUnderlyingType(value) switch
+            return value switch
             {
-                0 /* Default */ => "DEFAULT",
-                1 /* Primary */ => "PRIMARY",
-                2 /* Secondary */ => "SECONDARY",
-                3 /* Tertiary */ => "TERTIARY",
-                4 /* Info */ => "INFO",
-                5 /* Success */ => "SUCCESS",
-                6 /* Warning */ => "WARNING",
-                7 /* Error */ => "ERROR",
-                8 /* Dark */ => "DARK",
-                9 /* Transparent */ => "TRANSPARENT",
-                10 /* Inherit */ => "INHERIT",
-                11 /* Surface */ => "SURFACE",
+                MudBlazor.Color.Default => "DEFAULT",
+                MudBlazor.Color.Primary => "PRIMARY",
+                MudBlazor.Color.Secondary => "SECONDARY",
+                MudBlazor.Color.Tertiary => "TERTIARY",
+                MudBlazor.Color.Info => "INFO",
+                MudBlazor.Color.Success => "SUCCESS",
+                MudBlazor.Color.Warning => "WARNING",
+                MudBlazor.Color.Error => "ERROR",
+                MudBlazor.Color.Dark => "DARK",
+                MudBlazor.Color.Transparent => "TRANSPARENT",
+                MudBlazor.Color.Inherit => "INHERIT",
+                MudBlazor.Color.Surface => "SURFACE",
                 _ => AsUnderlyingType(value).ToString(global::System.Globalization.CultureInfo.InvariantCulture)
             };
         }
@@ -92,58 +92,58 @@ namespace MudBlazor
         }
         private static string ToStringFastWithMetadata(this MudBlazor.Color value)
         {
-            return AsUnderlyingType(value) switch
+            return value switch
             {
-                0 /* Default */ => "default",
-                1 /* Primary */ => "primary",
-                2 /* Secondary */ => "secondary",
-                3 /* Tertiary */ => "tertiary",
-                4 /* Info */ => "info",
-                5 /* Success */ => "success",
-                6 /* Warning */ => "warning",
-                7 /* Error */ => "error",
-                8 /* Dark */ => "dark",
-                9 /* Transparent */ => "transparent",
-                10 /* Inherit */ => "inherit",
-                11 /* Surface */ => "surface",
+                MudBlazor.Color.Default => "default",
+                MudBlazor.Color.Primary => "primary",
+                MudBlazor.Color.Secondary => "secondary",
+                MudBlazor.Color.Tertiary => "tertiary",
+                MudBlazor.Color.Info => "info",
+                MudBlazor.Color.Success => "success",
+                MudBlazor.Color.Warning => "warning",
+                MudBlazor.Color.Error => "error",
+                MudBlazor.Color.Dark => "dark",
+                MudBlazor.Color.Transparent => "transparent",
+                MudBlazor.Color.Inherit => "inherit",
+                MudBlazor.Color.Surface => "surface",
                 _ => AsUnderlyingType(value).ToString(global::System.Globalization.CultureInfo.InvariantCulture)
             };
         }
         private static string ToStringFastWithMetadataLowerInvariant(this MudBlazor.Color value)
         {
-            return AsUnderlyingType(value) switch
+            return value switch
             {
-                0 /* Default */ => "default",
-                1 /* Primary */ => "primary",
-                2 /* Secondary */ => "secondary",
-                3 /* Tertiary */ => "tertiary",
-                4 /* Info */ => "info",
-                5 /* Success */ => "success",
-                6 /* Warning */ => "warning",
-                7 /* Error */ => "error",
-                8 /* Dark */ => "dark",
-                9 /* Transparent */ => "transparent",
-                10 /* Inherit */ => "inherit",
-                11 /* Surface */ => "surface",
+                MudBlazor.Color.Default => "default",
+                MudBlazor.Color.Primary => "primary",
+                MudBlazor.Color.Secondary => "secondary",
+                MudBlazor.Color.Tertiary => "tertiary",
+                MudBlazor.Color.Info => "info",
+                MudBlazor.Color.Success => "success",
+                MudBlazor.Color.Warning => "warning",
+                MudBlazor.Color.Error => "error",
+                MudBlazor.Color.Dark => "dark",
+                MudBlazor.Color.Transparent => "transparent",
+                MudBlazor.Color.Inherit => "inherit",
+                MudBlazor.Color.Surface => "surface",
                 _ => AsUnderlyingType(value).ToString(global::System.Globalization.CultureInfo.InvariantCulture)
             };
         }
         private static string ToStringFastWithMetadataUpperInvariant(this MudBlazor.Color value)
         {
-            return AsUnderlyingType(value) switch
+            return value switch
             {
-                0 /* Default */ => "DEFAULT",
-                1 /* Primary */ => "PRIMARY",
-                2 /* Secondary */ => "SECONDARY",
-                3 /* Tertiary */ => "TERTIARY",
-                4 /* Info */ => "INFO",
-                5 /* Success */ => "SUCCESS",
-                6 /* Warning */ => "WARNING",
-                7 /* Error */ => "ERROR",
-                8 /* Dark */ => "DARK",
-                9 /* Transparent */ => "TRANSPARENT",
-                10 /* Inherit */ => "INHERIT",
-                11 /* Surface */ => "SURFACE",
+                MudBlazor.Color.Default => "DEFAULT",
+                MudBlazor.Color.Primary => "PRIMARY",
+                MudBlazor.Color.Secondary => "SECONDARY",
+                MudBlazor.Color.Tertiary => "TERTIARY",
+                MudBlazor.Color.Info => "INFO",
+                MudBlazor.Color.Success => "SUCCESS",
+                MudBlazor.Color.Warning => "WARNING",
+                MudBlazor.Color.Error => "ERROR",
+                MudBlazor.Color.Dark => "DARK",
+                MudBlazor.Color.Transparent => "TRANSPARENT",
+                MudBlazor.Color.Inherit => "INHERIT",
+                MudBlazor.Color.Surface => "SURFACE",
                 _ => AsUnderlyingType(value).ToString(global::System.Globalization.CultureInfo.InvariantCulture)
             };
         }
