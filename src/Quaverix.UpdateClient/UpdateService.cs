@@ -115,13 +115,13 @@ public class UpdateService : IUpdateService
                 return null;
             }
 
-            // Verify response signature if server provides X-Signature header
-            if (_verifier.IsConfigured && !string.IsNullOrEmpty(manifest.Signature))
+            // Verify response signature in the X-Signature header; a manifest without one is ignored
+            if (_verifier.IsConfigured)
             {
                 var signatureHeader = response.Headers.Contains("X-Signature")
                     ? response.Headers.GetValues("X-Signature").FirstOrDefault()
                     : null;
-                if (signatureHeader != null && !_verifier.Verify(json, signatureHeader))
+                if (signatureHeader == null || !_verifier.Verify(json, signatureHeader))
                 {
                     _logger.LogWarning("Update manifest signature verification failed — ignoring manifest");
                     LatestAvailable = null;
@@ -197,8 +197,8 @@ public class UpdateService : IUpdateService
             _logger.LogInformation("SHA256 verified");
         }
 
-        // Verify Ed25519 signature
-        if (_verifier.IsConfigured && !string.IsNullOrEmpty(manifest.Signature))
+        // Verify Ed25519 signature (a manifest without one fails)
+        if (_verifier.IsConfigured)
         {
             fileStream.Position = 0;
             var fileBytes = new byte[fileStream.Length];
