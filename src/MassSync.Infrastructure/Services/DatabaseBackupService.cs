@@ -129,9 +129,11 @@ public class DatabaseBackupService : IBackupService
             if (verifyResult.IsFailure)
                 return Result.Failure($"Backup integrity check failed: {verifyResult.Error}");
 
-            File.Copy(record.FilePath, targetPath, overwrite: true);
-            // Pooled connections keep the replaced file's SQLCipher key salt: drop them
+            // Pooled connections hold the file to be replaced open and keep its SQLCipher key salt: drop them first,
+            // and the write-ahead log of that file, which a read-only connection leaves behind
             Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+            File.Delete(targetPath + "-wal");
+            File.Copy(record.FilePath, targetPath, overwrite: true);
 
             _logger.LogInformation(
                 "Restored backup {FileName} to {TargetPath}",

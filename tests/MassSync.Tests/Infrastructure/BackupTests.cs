@@ -12,7 +12,8 @@ public class BackupTests
     {
         using var host = await InfrastructureHost.SignedInAsync();
         var backups = host.Get<IBackupService>();
-        var db = host.CompanionDb("hr.db", Companion.HrSchema + "INSERT INTO Company VALUES (1, 'Acme', 'U1', 1, '2024-01-01');");
+        // In WAL mode, as EF Core makes an app's database
+        var db = host.CompanionDb("hr.db", "PRAGMA journal_mode=WAL;" + Companion.HrSchema + "INSERT INTO Company VALUES (1, 'Acme', 'U1', 1, '2024-01-01');");
         var app = (await host.Get<IDatabaseDiscoveryService>().RegisterAppManualAsync(host.Get<ICurrentUserService>().CompanyId!.Value, "HR", "MassHR", db)).Value!;
 
         var backup = (await backups.CreateBackupAsync(app.Id)).Value!;
