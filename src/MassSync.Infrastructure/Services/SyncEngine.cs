@@ -390,6 +390,12 @@ public class SyncEngine : ISyncEngine
         if (lastSyncedAt.HasValue && hasUpdatedAt)
             sourceCmd.Parameters.AddWithValue("@lastSync", lastSyncedAt.Value.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF"));
 
+        // Parents' Ids differ between the databases: a column such as CompanyId takes the target's Id mapped for Company
+        var parentIds = new Dictionary<(string Table, long SourceId), long>();
+        foreach (var mapping in await _context.IdMappings.AsNoTracking()
+                     .Where(m => m.SourceAppId == sourceAppId && m.TargetAppId == targetAppId).ToListAsync(ct))
+            parentIds[(mapping.TableName, mapping.SourceId)] = mapping.TargetId;
+
         await using var reader = await sourceCmd.ExecuteReaderAsync(ct);
 
         // Process in batches of 1000
@@ -404,6 +410,9 @@ public class SyncEngine : ISyncEngine
             for (int i = 0; i < syncColumns.Count; i++)
             {
                 row[syncColumns[i]] = reader.IsDBNull(i + 1) ? null : reader.GetValue(i + 1);
+                if (row[syncColumns[i]] is long parentId && syncColumns[i].EndsWith("Id")
+                    && parentIds.TryGetValue((syncColumns[i][..^2], parentId), out var targetParentId))
+                    row[syncColumns[i]] = targetParentId;
             }
 
             batch.Add(row);

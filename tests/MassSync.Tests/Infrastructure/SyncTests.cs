@@ -85,7 +85,7 @@ public class SyncTests
         Assert.Equal((SyncStatus.Completed, 4, 0, 2, 2), (job.Status, job.RecordsPushed, job.RecordsPulled, job.ConflictsDetected, job.ConflictsResolved));
         Assert.Equal(["Acme|U1"], Companion.Rows(setup.Target, "SELECT Name, Uen FROM Company"));
         Assert.Equal(["a@x|Ann", "b@x|Bob new", "c@x|Cat target", "d@x|Dan target", "z@x|Zed"], Companion.Rows(setup.Target, Users));
-        Assert.Equal(["1|E1|Eve"], Companion.Rows(setup.Target, "SELECT CompanyId, EmployeeCode, Name FROM Employee"));
+        Assert.Equal(["5|E1|Eve"], Companion.Rows(setup.Target, "SELECT CompanyId, EmployeeCode, Name FROM Employee"));
         Assert.Equal(["a@x|Ann", "b@x|Bob new", "c@x|Cat source", "d@x|Dan source"], Companion.Rows(setup.Source, Users));
 
         var mappings = await setup.Host.Db.IdMappings.OrderBy(m => m.TableName).ThenBy(m => m.SourceId).ToListAsync();
